@@ -88,18 +88,16 @@ namespace PelreRix.Class
         {
             using (var transaction = _ctx.Database.BeginTransaction())
             {
-                // One id is shared by every detail and stock-card row of this purchase.
-                string id_stok = Guid.NewGuid().ToString();
                 if (pembelian.id_beli == null || pembelian.id_beli == "")
                 {
                     string no_nota = autoNoBeli(pembelian.tgl_beli);
                     pembelian.id_beli = no_nota;
                     // Details get their id and receipt number only when the number is generated;
                     // otherwise they keep their own values, although the inserts below still use
-                    // id_stok and pembelian.id_beli.
+                    // a new id per line and pembelian.id_beli.
                     foreach (var d in pembelian.details)
                     {
-                        d.id = id_stok;
+                        d.id = Guid.NewGuid().ToString();
                         d.id_nota = pembelian.id_beli;
 
                     }
@@ -118,6 +116,8 @@ namespace PelreRix.Class
                                        new MySqlConnector.MySqlParameter("@total_hpp", pembelian.total_hpp));
                 foreach (var d in pembelian.details)
                 {
+                    // Each line gets its own id, shared by its detail row and its stock-card row.
+                    string id_stok = Guid.NewGuid().ToString();
                     var insertDetail = @"INSERT INTO pelrerix.tb_beli_detail
                 (id_nota, id, kode_barang, nama_barang, qty, harga_beli, subtotal)
                 VALUES(@id_nota, @id, @kode_barang, @nama_barang, @qty, @harga_beli, @subtotal);";

@@ -174,6 +174,7 @@ namespace PelreRix.Class
                              ,total_transaksi
                              ,total_hpp
                             ,total_bayar
+                            ,keterangan
                             )
                             VALUES
                             (
@@ -184,6 +185,7 @@ namespace PelreRix.Class
                              ,@total_transaksi
                              ,@total_hpp
                              ,@total_bayar       
+                             ,@keterangan
                             );";
 
          
@@ -197,7 +199,8 @@ namespace PelreRix.Class
                 new MySqlConnector.MySqlParameter("status_bayar", penjualan.status_bayar),
                 new MySqlConnector.MySqlParameter("total_transaksi", penjualan.total_transaksi),
                 new MySqlConnector.MySqlParameter("total_hpp", penjualan.total_hpp),
-                new MySqlConnector.MySqlParameter("total_bayar", penjualan.total_bayar));
+                new MySqlConnector.MySqlParameter("total_bayar", penjualan.total_bayar),
+                new MySqlConnector.MySqlParameter("keterangan", penjualan.keterangan));
             foreach (var item in penjualan.details)
             {
                 // This new id is used for both the item row and its stock card row, which links
@@ -288,7 +291,7 @@ namespace PelreRix.Class
                   INNER JOIN tb_jual_titip
                     ON tb_konsumen.kode = tb_jual_titip.kode_konsumen 
                 WHERE status_bayar='N'";
-            var data = _ctx.Database.SqlQueryRaw<tb_jual_titip_query>(query).ToList();
+            var data = _ctx.Set<tb_jual_titip_query>().FromSqlRaw(query).ToList();
 
             ObservableCollection<tb_jual_titip_query> dataiklan = new ObservableCollection<tb_jual_titip_query>(data);
             return dataiklan;
@@ -315,7 +318,7 @@ namespace PelreRix.Class
                         ON tb_konsumen.kode = tb_jual_titip.kode_konsumen 
                      where id_jual_titip=@no_titip";
             // Returns null when no consignment sale has this number.
-            var data = _ctx.Database.SqlQueryRaw<tb_jual_titip_query>(query,
+            var data = _ctx.Set<tb_jual_titip_query>().FromSqlRaw(query,
                 new MySqlConnector.MySqlParameter("@no_titip", no_titip)).AsNoTracking().Where(e => e.id_jual_titip == no_titip).FirstOrDefault();
             string query1 = @"SELECT
               id_jual_titip,
@@ -332,7 +335,7 @@ namespace PelreRix.Class
               nama_barang
             FROM tb_jualtitip_detail 
             where id_jual_titip=@no_titip";
-            detail_titips = _ctx.Database.SqlQueryRaw<tb_jualtitip_detail>(query1,
+            detail_titips = _ctx.tb_jualtitip_detail.FromSqlRaw(query1,
                 new MySqlConnector.MySqlParameter("@no_titip", no_titip)).ToList();
 
             return data;

@@ -75,7 +75,7 @@ namespace PelreRix.Class
             else
             {
                 int number = int.Parse(category!.kode_barang);
-                return (number + 1).ToString();
+                return (number + 1).ToString("000");
 
             }
         }

@@ -103,7 +103,11 @@ public partial class jaya_makmurContext : DbContext
             // ToView keeps migrations from creating or altering this object. Because it has a key,
             // its rows are still tracked like table rows.
             entity.ToView("tb_jual_titip");
+            entity.HasMany(e => e.details).WithOne().HasForeignKey(d => d.id_jual_titip);
         });
+
+        // Read only through FromSqlRaw in PenjualanClass.
+        modelBuilder.Entity<tb_jual_titip_query>().HasNoKey();
 
         modelBuilder.Entity<tb_jualtitip_detail>(entity =>
         {
@@ -188,6 +192,7 @@ public partial class jaya_makmurContext : DbContext
         {
             // Only the key column is configured here; the other columns follow EF conventions.
             entity.HasKey(e => e.id_beli).HasName("PRIMARY KEY");
+            entity.HasMany(e => e.details).WithOne().HasForeignKey(d => d.id_nota);
         });
 
         modelBuilder.Entity<tb_beli_detail>(entity =>
@@ -213,6 +218,7 @@ public partial class jaya_makmurContext : DbContext
         modelBuilder.Entity<tb_jual>(entity =>
         {
             entity.HasKey(e => e.id_jual).HasName("PRIMARY");
+            entity.HasMany(e => e.details).WithOne().HasForeignKey(d => d.id_jual);
 
             entity.Property(e => e.id_jual).HasMaxLength(50);
             entity.Property(e => e.kode_konsumen).HasMaxLength(50);

@@ -5,12 +5,9 @@ using PelreRix.Models;
 using Microsoft.EntityFrameworkCore;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
-using Syncfusion.WinForms.DataGrid.Converter;
 using Syncfusion.WinForms.DataGrid.Enums;
 using Syncfusion.WinForms.DataGrid.Events;
-using Syncfusion.WinForms.DataGrid.Extensions;
 using Syncfusion.WinForms.DataGrid.Interactivity;
-using Syncfusion.WinForms.Input.Enums;
 
 namespace PelreRix.Penjualan
 {

@@ -1,0 +1,10 @@
+namespace PelreRix;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.Run(new Login());
+    }
+}

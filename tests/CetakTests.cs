@@ -1,0 +1,53 @@
+using PelreRix.Class;
+using System.IO;
+using System.Text;
+
+namespace PelreRix.Tests;
+
+public class CetakTests : TestDb
+{
+    private static string Printed()
+    {
+        string folder = Path.GetDirectoryName(typeof(CetakClass).Assembly.Location)!;
+        File.WriteAllText(folder + "/printer.txt", "PelreRixTest");
+        return Path.Combine(Path.GetTempPath(), "PelreRixTest.prn");
+    }
+
+    [Fact]
+    public void LoadCetak_PrintsTheSaleReceipt()
+    {
+        AddBarang("001", 10);
+        AddKonsumen("K1", "Budi");
+        var id = new PenjualanClass(Ctx()).InsertPenjualan(PenjualanTests.Jual(new DateTime(2024, 5, 2, 10, 0, 0), "K1", ("001", 2, 1100)));
+        string file = Printed();
+
+        new CetakClass().LoadCetak(id);
+
+        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
+        Assert.Contains("Nama Toko\nAlamat Toko\n", text);
+        Assert.Contains("No Nota   :" + id + "\n", text);
+        Assert.Contains("Keterangan:antar sore\n", text);
+        Assert.Contains("Barang 001\n        2 X        1,100           2,200\n", text);
+        Assert.Contains("Dibayar      :" + new string(' ', 19) + "100,000\n", text);
+        Assert.Contains("Kembalian    :" + new string(' ', 20) + "97,800\n", text);
+        Assert.Contains("TERIMA KASIH\n", text);
+    }
+
+    [Fact]
+    public void LoadCetak_PrintsTheConsignmentReceipt()
+    {
+        AddBarang("001", 10);
+        AddKonsumen("K1", "Budi");
+        var id = new PenjualanTitipClass(Ctx()).InsertPenjualan(TitipTests.Titip(new DateTime(2024, 7, 1), ("001", 4, 1200)));
+        string file = Printed();
+
+        new CetakTitipClass().LoadCetak(id);
+
+        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
+        Assert.Contains("           NOTA BUKTI TITIP\n", text);
+        Assert.Contains("Member    :Budi\n", text);
+        Assert.Contains("Barang 001\n        4 X        1,200           4,800\n", text);
+        Assert.Contains("Sub Total    :" + new string(' ', 21) + "4,800\n", text);
+        Assert.DoesNotContain("Dibayar", text);
+    }
+}

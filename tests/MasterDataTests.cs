@@ -1,0 +1,77 @@
+using PelreRix.Class;
+using PelreRix.Models;
+
+namespace PelreRix.Tests;
+
+public class MasterDataTests : TestDb
+{
+    [Fact]
+    public void InsertBarang_NumbersCodesPastTenInOrder()
+    {
+        var tb = new TbBarang(Ctx());
+        for (int i = 0; i < 12; i++)
+            tb.InsertBarang(new tb_barang { nama_barang = "Item " + i, isJual = "Y", stok = 0 });
+
+        var codes = new TbBarang(Ctx()).GetBarangs().Select(b => b.kode_barang).ToList();
+        Assert.Equal(Enumerable.Range(1, 12).Select(n => n.ToString("000")), codes);
+    }
+
+    [Fact]
+    public void Barang_EditIsSavedAndOnlyItemsForSaleAreListed()
+    {
+        AddBarang("001", 5);
+        AddBarang("002", 7, isJual: "N");
+        var tb = new TbBarang(Ctx());
+        var barang = tb.GetBarangs().Single();
+        barang.nama_barang = "Sabun";
+        tb.UpdateBarang(barang);
+
+        var fresh = new TbBarang(Ctx());
+        Assert.Equal("Sabun", fresh.GetBarang("001")!.nama_barang);
+        Assert.Equal(new[] { "001" }, fresh.GetBarangsDiJual().Select(b => b.kode_barang));
+        Assert.Equal(7, fresh.GetStokView("Barang 002").Single().stok);
+        fresh.DeleteBarang("002");
+        Assert.Null(new TbBarang(Ctx()).GetBarang("002"));
+    }
+
+    [Fact]
+    public void LevelHarga_MapsTiersH1ToH5AndElseZero()
+    {
+        AddBarang("001", 0);
+        var tb = new TbBarang(Ctx());
+
+        Assert.Equal(new double[] { 1100, 1200, 1300, 1400, 1500, 0 },
+            new[] { "H1", "H2", "H3", "H4", "H5", "H9" }.Select(t => tb.LevelHarga("001", t)));
+        Assert.Equal(0, tb.LevelHarga("404", "H1"));
+    }
+
+    [Fact]
+    public void Konsumen_AddEditAndFind()
+    {
+        var tb = new TbKonsumen(Ctx());
+        tb.InsertKonsumen(new tb_konsumen { kode = "K1", nama = "Budi Santoso", grupharga = "H2" });
+        tb.InsertKonsumen(new tb_konsumen { kode = "K2", nama = "Ani", grupharga = "H1" });
+        var budi = tb.GetKonsumens().Single(k => k.kode == "K1");
+        budi.kota = "Makassar";
+        tb.UpdateKonsumen(budi);
+
+        var fresh = new TbKonsumen(Ctx());
+        Assert.Equal("Makassar", fresh.GetKonsumen("K1")!.kota);
+        Assert.Equal(new[] { "K1" }, fresh.GetKonsumens("Santo").Select(k => k.kode));
+    }
+
+    [Fact]
+    public void Supplier_AddEditAndFindByCode()
+    {
+        var tb = new TbSuplier(Ctx());
+        tb.AddSuplier(new tb_supplier { kode = "S1", nama = "CV Maju", alamat = "Jl. A", kota = "Pare", provinsi = "Sulsel" });
+        var s = tb.GetSupliers().Single();
+        s.alamat = "Jl. B";
+        tb.UpdateSuplier(s);
+
+        var fresh = new TbSuplier(Ctx());
+        Assert.Equal("Jl. B", fresh.GetSuplier("S1")!.alamat);
+        Assert.Null(fresh.GetSuplier("S2"));
+        Assert.Equal(new[] { "S1" }, fresh.GetKode());
+    }
+}
