@@ -29,8 +29,7 @@ public class MainForm : SfForm
 
     private void Buka(Form form)
     {
-        form.ShowDialog(this);
-        form.Dispose();
+        form.Show(this);
     }
 
     private void MainForm_FormClosed(object sender, FormClosedEventArgs e)

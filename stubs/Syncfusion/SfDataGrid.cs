@@ -40,6 +40,7 @@ namespace Syncfusion.WinForms.DataGrid
             View = new DataGridRecordsView(this);
             TableControl.CellEndEdit += OnCellEndEdit;
             TableControl.DataError += (s, e) => e.ThrowException = false;
+            TableControl.Resize += (s, e) => FitColumns();
         }
 
         /// <summary>The DataGridView that shows the rows, takes focus and raises KeyDown.</summary>
@@ -185,6 +186,7 @@ namespace Syncfusion.WinForms.DataGrid
                 foreach (var item in items) InsertRow(TableControl.Rows.Count, item);
             if (row >= 0 && TableControl.Rows.Count > 0)
                 TableControl.SetCurrent(Math.Min(row, TableControl.Rows.Count - 1), col);
+            FitColumns();
         }
 
         void OnCollectionChanged(object? sender, NotifyCollectionChangedEventArgs e)
@@ -203,6 +205,7 @@ namespace Syncfusion.WinForms.DataGrid
                 for (int i = 0; i < e.OldItems.Count; i++) TableControl.Rows.RemoveAt(e.OldStartingIndex);
             }
             else ReloadRows();
+            FitColumns();
         }
 
         /// <summary>Shows the items' current property values (after a handler changed them).</summary>
@@ -230,6 +233,7 @@ namespace Syncfusion.WinForms.DataGrid
                 column.Property.SetValue(item, value);
             CurrentCellEndEdit?.Invoke(this, new CurrentCellEndEditEventArgs(new DataRowBase(item)));
             RefreshValues();
+            FitColumns();
         }
 
         /// <summary>Converts a cell value or typed text to a property type (string, numbers, DateTime, nullables).</summary>
@@ -275,19 +279,33 @@ namespace Syncfusion.WinForms.DataGrid
             return row.Index;
         }
 
+        /// <summary>
+        /// Fill maps to DataGridView's Fill; the AllCells modes size columns to the displayed
+        /// cells each time rows change, and AllCellsWithLastColumnFill widens the last visible
+        /// column to the grid's right edge.
+        /// </summary>
         internal void ApplyAutoSize()
         {
-            TableControl.AutoSizeColumnsMode = autoSizeColumnsMode switch
-            {
-                AutoSizeColumnsMode.Fill => DataGridViewAutoSizeColumnsMode.Fill,
-                AutoSizeColumnsMode.None => DataGridViewAutoSizeColumnsMode.None,
-                _ => DataGridViewAutoSizeColumnsMode.DisplayedCells,
-            };
+            TableControl.AutoSizeColumnsMode = autoSizeColumnsMode == AutoSizeColumnsMode.Fill
+                ? DataGridViewAutoSizeColumnsMode.Fill
+                : DataGridViewAutoSizeColumnsMode.None;
+            FitColumns();
+        }
+
+        void FitColumns()
+        {
+            if (autoSizeColumnsMode != AutoSizeColumnsMode.AllCells && autoSizeColumnsMode != AutoSizeColumnsMode.AllCellsWithLastColumnFill)
+                return;
             var visible = TableControl.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
             foreach (var c in visible)
-                c.AutoSizeMode = autoSizeColumnsMode == AutoSizeColumnsMode.AllCellsWithLastColumnFill && c == visible.Last()
-                    ? DataGridViewAutoSizeColumnMode.Fill
-                    : DataGridViewAutoSizeColumnMode.NotSet;
+                TableControl.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.DisplayedCells);
+            if (autoSizeColumnsMode == AutoSizeColumnsMode.AllCellsWithLastColumnFill && visible.Count > 0)
+            {
+                int used = visible.Take(visible.Count - 1).Sum(c => c.Width);
+                bool scrollBar = TableControl.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + TableControl.ColumnHeadersHeight > TableControl.ClientSize.Height;
+                int room = TableControl.ClientSize.Width - used - (scrollBar ? SystemInformation.VerticalScrollBarWidth : 0) - 2;
+                if (room > visible.Last().Width) visible.Last().Width = room;
+            }
         }
     }
 
