@@ -164,6 +164,10 @@ namespace Syncfusion.Windows.Forms.Tools
         public int DY { get; set; }
         public Control? LabeledControl { get; set; }
         public AutoLabelPosition Position { get; set; }
+
+        // One line, drawn even where the label is shorter than the font, as a fixed-size label shows it.
+        protected override void OnPaint(PaintEventArgs e) =>
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.NoClipping);
     }
 
     /// <summary>A ComboBox (DataSource, DisplayMember, ValueMember, SelectedValue) with the designer's extra settings kept as plain values.</summary>
