@@ -24,7 +24,8 @@ public class CetakTests : TestDb
         new CetakClass().LoadCetak(id);
 
         var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
-        Assert.Contains("Nama Toko\nAlamat Toko\n", text);
+        var usaha = new TbUsaha(Ctx()).GetUsaha();
+        Assert.StartsWith(usaha.nama + "\n" + usaha.alamat + "\n", text);
         Assert.Contains("No Nota   :" + id + "\n", text);
         Assert.Contains("Keterangan:antar sore\n", text);
         Assert.Contains("Barang 001\n        2 X        1,100           2,200\n", text);
