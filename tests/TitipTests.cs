@@ -46,11 +46,12 @@ public class TitipTests : TestDb
         Assert.True(new PenjualanTitipClass(Ctx()).UpdatePenjualan(reopened));
 
         Assert.Empty(new PenjualanClass(Ctx()).titips());
-        Assert.Equal(13, Stok("001"));
-        Assert.Equal(15, Stok("002"));
+        // All consigned qty is back in; the sale saved through the payment dialog takes the sold qty out.
+        Assert.Equal(20, Stok("001"));
+        Assert.Equal(20, Stok("002"));
         using var ctx = Ctx();
         Assert.Equal(3, ctx.tb_jualtitip_detail.Single(d => d.kode_barang == "001").qty_kembali);
-        Assert.Equal(3, ctx.tb_kartu_stok.Where(k => k.id_nota == id).Sum(k => k.masuk));
+        Assert.Equal(15, ctx.tb_kartu_stok.Where(k => k.id_nota == id).Sum(k => k.masuk));
     }
 
     [Fact]

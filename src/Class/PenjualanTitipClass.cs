@@ -238,6 +238,8 @@ VALUES(@id_jual_titip,
 
 
                 //Buat kartu stok
+                // The whole consigned qty comes back in: the sale saved through the payment
+                // dialog takes the sold qty out again, so stock ends lower by the sold qty only.
                 var kartu = new tb_kartu_stok
                 {
                     id = Guid.NewGuid().ToString(),
@@ -245,7 +247,7 @@ VALUES(@id_jual_titip,
                     kode_barang = item.kode_barang,
                     id_nota = penjualan.id_jual_titip,
                     keluar = 0,
-                    masuk = item.qty_kembali,
+                    masuk = item.qty_titip,
                 };
 
                 _ctx.tb_kartu_stok.Add(kartu);
@@ -253,7 +255,7 @@ VALUES(@id_jual_titip,
 
                 if (barang != null)
                 {
-                    barang.stok = barang.stok + item.qty_kembali;
+                    barang.stok = barang.stok + item.qty_titip;
                     _ctx.tb_barang.Update(barang);
                 }
             }

@@ -34,6 +34,7 @@ namespace PelreRix.Penjualan
         {
             // Jual_data must be set before the form loads, or this throws.
             TotalTransaksi.DecimalValue = Convert.ToDecimal(Jual_data.total_transaksi);
+            UangKembali.DecimalValue = BayarTransaksi.DecimalValue - TotalTransaksi.DecimalValue;
             try
             {
                 // Any failure to read the file, such as it being missing, shows the setup prompt
@@ -96,7 +97,7 @@ namespace PelreRix.Penjualan
         {
             // Change is the amount paid minus the total, so it goes negative when the customer
             // underpays. For example, a total of 50000 with 45000 paid gives -5000. The Enter
-            // handler relies on this sign.
+            // handler relies on this sign; Load works it out the same way before any keystroke.
             UangKembali.DecimalValue = BayarTransaksi.DecimalValue - TotalTransaksi.DecimalValue;            
         }
 

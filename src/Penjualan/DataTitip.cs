@@ -2,6 +2,7 @@ using PelreRix.Class;
 using PelreRix.Models;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
+using Syncfusion.WinForms.DataGrid.Interactivity;
 using System.ComponentModel;
 
 namespace ObraNix.Penjualan

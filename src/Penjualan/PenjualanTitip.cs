@@ -170,6 +170,8 @@ namespace PelreRix.Penjualan
                     detailjual.kode_barang = item.kode_barang;
                     detailjual.nama_barang = item.nama_barang;
                     detailjual.harga_jual = item.harga_jual;
+                    detailjual.tipe_harga = item.tipe_harga;
+                    detailjual.harga_hpp = item.harga_hpp;
                     // Sold quantity is what was left minus what came back, e.g. 10 left and 3
                     // returned gives 7.
                     detailjual.qty = item.qty_titip - item.qty_kembali;
@@ -187,12 +189,18 @@ namespace PelreRix.Penjualan
                 // ShowDialog blocks, so the consignment record is updated only after the payment
                 // form closes.
                 pembayaran.ShowDialog();
+                // A cancelled payment saved no sale, so the note stays as it was.
+                if (!pembayaran.newTrans)
+                {
+                    return;
+                }
 
                 var hasil = penjualan.UpdatePenjualan(jual);
                 if (hasil)
                 {
                     MessageBox.Show("Data Penjualan Berhasil Diupdate");
                     details.Clear();
+                    id_jual.Text = "";
                     totalJual.DecimalValue = 0;
                     totalJual.DecimalValue = 0;
                 }

@@ -34,7 +34,7 @@ namespace ESC_POS_USB_NET.Printer
         }
 
         /// <summary>The file a printed document lands in: the printer's name in the temp folder.</summary>
-        public string OutputPath
+        private string OutputPath
         {
             get
             {

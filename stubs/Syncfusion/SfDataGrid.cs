@@ -118,13 +118,6 @@ namespace Syncfusion.WinForms.DataGrid
                 .Select(c => c.RowIndex).Distinct().OrderBy(i => i)
                 .Select(i => TableControl.Rows[i].Tag!).Where(o => o != null).ToList();
 
-        /// <summary>The data object shown at a grid row index (header = 0), or null.</summary>
-        public object? GetRecordAtRowIndex(int rowIndex)
-        {
-            int i = rowIndex - 1;
-            return i >= 0 && i < TableControl.Rows.Count ? TableControl.Rows[i].Tag : null;
-        }
-
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -470,7 +463,7 @@ namespace Syncfusion.WinForms.DataGrid
 
         public GridColumn? this[string mappingName] => list.FirstOrDefault(c => c.MappingName == mappingName);
 
-        public int Count => list.Count;
+        internal int Count => list.Count;
 
         internal void Add(GridColumn column) => list.Add(column);
         internal void Clear() => list.Clear();

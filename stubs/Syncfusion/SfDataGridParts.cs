@@ -27,14 +27,14 @@ namespace Syncfusion.WinForms.DataGrid.Events
 
     public class CurrentCellEndEditEventArgs : System.EventArgs
     {
-        public CurrentCellEndEditEventArgs(DataRowBase dataRow) => DataRow = dataRow;
+        internal CurrentCellEndEditEventArgs(DataRowBase dataRow) => DataRow = dataRow;
 
         public DataRowBase DataRow { get; }
     }
 
     public class DataRowBase
     {
-        public DataRowBase(object rowData) => RowData = rowData;
+        internal DataRowBase(object rowData) => RowData = rowData;
 
         /// <summary>The edited item (an element of the grid's DataSource).</summary>
         public object RowData { get; }
@@ -45,8 +45,12 @@ namespace Syncfusion.WinForms.DataGrid.Interactivity
 {
     public static class SelectionHelper
     {
-        /// <summary>The data object at a grid row index (header = row 0), or null.</summary>
-        public static object? GetRecordAtRowIndex(SfDataGrid grid, int rowIndex) => grid.GetRecordAtRowIndex(rowIndex);
+        /// <summary>The data object shown at a grid row index (header = row 0), or null.</summary>
+        public static object? GetRecordAtRowIndex(this SfDataGrid grid, int rowIndex)
+        {
+            int i = rowIndex - 1;
+            return i >= 0 && i < grid.TableControl.Rows.Count ? grid.TableControl.Rows[i].Tag : null;
+        }
     }
 }
 

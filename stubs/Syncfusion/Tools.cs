@@ -181,5 +181,13 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        // Mono's ComboBox drops its selection when Enter reaches the text box, so a choice made
+        // with the keyboard would keep its text but lose SelectedValue.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r') e.Handled = true;
+            base.OnKeyPress(e);
+        }
     }
 }
