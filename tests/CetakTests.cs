@@ -1,12 +1,15 @@
 using PelreRix.Class;
+using PelreRix.Setting;
+using Syncfusion.WinForms.Controls;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 
 namespace PelreRix.Tests;
 
 public class CetakTests : TestDb
 {
-    private static string Printed()
+    internal static string Printed()
     {
         string folder = Path.GetDirectoryName(typeof(CetakClass).Assembly.Location)!;
         File.WriteAllText(folder + "/printer.txt", "PelreRixTest");
@@ -50,5 +53,26 @@ public class CetakTests : TestDb
         Assert.Contains("Barang 001\n        4 X        1,200           4,800\n", text);
         Assert.Contains("Sub Total    :" + new string(' ', 21) + "4,800\n", text);
         Assert.DoesNotContain("Dibayar", text);
+    }
+
+    [Fact]
+    public void PrinterForm_SavesTheNameThatTheNextReceiptGoesTo()
+    {
+        AddBarang("001", 10);
+        AddKonsumen("K1", "Budi");
+        var id = new PenjualanClass(Ctx()).InsertPenjualan(PenjualanTests.Jual(new DateTime(2024, 5, 2, 10, 0, 0), "K1", ("001", 2, 1100)));
+        using var dialogs = new Dialogs(box => Click(box, "OK"));
+        using var form = new PrinterForm();
+        form.Show();
+        Field<ComboBox>(form, "comboBox1").Text = "Kasir Dua";
+        Field<SfButton>(form, "simpanBtn").PerformClick();
+
+        string saved = Application.StartupPath + "/printer.txt";
+        Assert.Equal("Kasir Dua", File.ReadAllText(saved));
+        // The program reads printer.txt from its one folder; under the test host the receipt code lives in another.
+        File.Copy(saved, Path.GetDirectoryName(typeof(CetakClass).Assembly.Location) + "/printer.txt", true);
+        new CetakClass().LoadCetak(id);
+        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "Kasir Dua.prn")));
+        Assert.Contains("No Nota   :" + id + "\n", text);
     }
 }

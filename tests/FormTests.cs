@@ -1,7 +1,14 @@
+using Microsoft.EntityFrameworkCore;
+using PelreRix.Barang;
 using PelreRix.Class;
+using PelreRix.Designer;
+using PelreRix.MasterData;
 using PelreRix.Models;
 using PelreRix.Penjualan;
+using PelreRix.Setting;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,9 +17,6 @@ namespace PelreRix.Tests;
 
 public class FormTests : TestDb
 {
-    private static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(form)!;
-
     [Fact]
     public void PenjualanForm_PricesFromTheCustomersHistoryBeforeTheTier()
     {
@@ -43,5 +47,50 @@ public class FormTests : TestDb
         using var again = new ObraNix.Backup();
         again.Show();
         Assert.Equal("Tidak ada file backup", Field<TextBoxExt>(again, "textBoxExt1").Text);
+    }
+
+    [Fact]
+    public void MainForm_EachMenuEntryOpensItsScreen()
+    {
+        AddKonsumen("K1", "Budi");
+        var main = new MainForm();
+        main.Show();
+        var opened = new List<Form>();
+        foreach (ToolStripMenuItem menu in Field<MenuStrip>(main, "menuStrip1").Items)
+            foreach (ToolStripItem entry in menu.DropDownItems)
+            {
+                entry.PerformClick();
+                opened.Add(main.OwnedForms.Last());
+            }
+
+        Assert.Equal(new[] { typeof(BarangForm), typeof(CustomerForm), typeof(Pembelian.SupplierForm), typeof(Pembelian.Pembelian),
+            typeof(PenjualanForm), typeof(PenjualanForm), typeof(PenjualanTitip), typeof(PrinterForm), typeof(TokoForm), typeof(ObraNix.Backup) },
+            opened.Select(f => f.GetType()));
+        Assert.Equal(new[] { 0, 1 }, opened.OfType<PenjualanForm>().Select(f => f.mode_jual));
+        opened.ForEach(f => f.Dispose());
+        main.Hide(); // closing it would end the program, as it does
+    }
+
+    [Fact]
+    public void TokoForm_ShowsTheStoreRowAndSavesItsChanges()
+    {
+        var usaha = new TbUsaha(Ctx()).GetUsaha();
+        using var dialogs = new Dialogs(box => Click(box, "OK"));
+        using var form = new TokoForm();
+        form.Show();
+        var nama = Field<TextBoxExt>(form, "namaTxt");
+        Assert.Equal((usaha.nama, usaha.alamat), (nama.Text, Field<TextBoxExt>(form, "alamatTxt").Text));
+
+        nama.Text = "Toko Sumber Rejeki";
+        try
+        {
+            Field<SfButton>(form, "SimpanBtn").PerformClick();
+            Assert.Equal(("Toko Sumber Rejeki", usaha.alamat), (new TbUsaha(Ctx()).GetUsaha().nama, new TbUsaha(Ctx()).GetUsaha().alamat));
+        }
+        finally
+        {
+            using var ctx = Ctx();
+            ctx.Database.ExecuteSqlRaw("UPDATE tb_usaha SET nama = {0}, alamat = {1}", usaha.nama, usaha.alamat);
+        }
     }
 }

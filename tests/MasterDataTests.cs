@@ -1,5 +1,11 @@
 using PelreRix.Class;
+using PelreRix.MasterData;
 using PelreRix.Models;
+using PelreRix.Pembelian;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
+using Syncfusion.WinForms.DataGrid;
+using System.Windows.Forms;
 
 namespace PelreRix.Tests;
 
@@ -73,5 +79,47 @@ public class MasterDataTests : TestDb
         Assert.Equal("Jl. B", fresh.GetSuplier("S1")!.alamat);
         Assert.Null(fresh.GetSuplier("S2"));
         Assert.Equal(new[] { "S1" }, fresh.GetKode());
+    }
+
+    [Fact]
+    public void SupplierForm_RefusesACodeThatExistsAndSavesANewOne()
+    {
+        new TbSuplier(Ctx()).AddSuplier(new tb_supplier { kode = "S1", nama = "CV Maju", alamat = "Jl. A", kota = "Pare", provinsi = "Sulsel" });
+        using var dialogs = new Dialogs(box => Click(box, "OK"));
+        using var form = new SupplierForm();
+        form.Show();
+        void Simpan(string kode, string nama)
+        {
+            Field<TextBoxExt>(form, "KodeTxt").Text = kode;
+            Field<TextBoxExt>(form, "namaTxt").Text = nama;
+            Field<SfButton>(form, "simpanBtn").PerformClick();
+        }
+
+        Simpan("S1", "CV Lain");
+        Simpan("S2", "UD Jaya");
+        Assert.Equal(new[] { "Peringatan", "Konfirmasi" }, dialogs.Captions);
+        Assert.Equal(new[] { ("S1", "CV Maju"), ("S2", "UD Jaya") },
+            new TbSuplier(Ctx()).GetSupliers().OrderBy(s => s.kode).Select(s => (s.kode, s.nama)));
+    }
+
+    [Fact]
+    public void CariBarang_FiltersByPartOfTheNameAndEnterHandsBackTheCode()
+    {
+        AddBarang("001", 1);
+        AddBarang("002", 1);
+        var tb = new TbBarang(Ctx());
+        var sabun = tb.GetBarang("002")!;
+        sabun.nama_barang = "Sabun Mandi";
+        tb.UpdateBarang(sabun);
+        using var form = new CariBarang();
+        form.Show();
+        var cari = Field<TextBoxExt>(form, "cariNama");
+        var grid = Field<SfDataGrid>(form, "sfDataGrid1");
+
+        cari.Text = "SABUN";
+        Assert.Equal(new[] { "002" }, grid.View.Records.Cast<tb_barang>().Select(b => b.kode_barang));
+        Press(cari, Keys.Down);
+        Press(grid.TableControl, Keys.Enter);
+        Assert.Equal("002", form.kodeTerpilih);
     }
 }

@@ -1,5 +1,11 @@
 using PelreRix.Class;
 using PelreRix.Models;
+using PelreRix.Penjualan;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
 
 namespace PelreRix.Tests;
 
@@ -94,5 +100,52 @@ public class PenjualanTests : TestDb
         Assert.Equal(new[] { 2200.0, 3600.0 }, pj.GetNotaDetail(id).Select(d => d.subtotal).OrderBy(s => s));
         Assert.Equal(2, pj.GetNotaView(id).Count);
         Assert.Equal(2, pj.GetNota(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31)).Count);
+    }
+
+    [Fact]
+    public void BayarPenjualan_RefusesTheUntouchedAmountAndSavesAFullPaymentPaid()
+    {
+        AddBarang("001", 10);
+        AddKonsumen("K1", "Budi");
+        using var dialogs = new Dialogs(box => Click(box, box.Text == "Konfirmasi" ? "No" : "OK"));
+        using var bayar = new BayarPenjualan { Jual_data = Jual(DateTime.Now, "K1", ("001", 2, 1100)) };
+        bayar.Show();
+        var amount = Field<CurrencyTextBox>(bayar, "BayarTransaksi");
+
+        Press(amount, Keys.Enter);
+        Assert.Equal(new[] { "Peringatan" }, dialogs.Captions);
+        Assert.Empty(Ctx().tb_jual);
+        Assert.False(bayar.newTrans);
+
+        amount.Text = "5000";
+        Press(amount, Keys.Enter);
+        Assert.True(bayar.newTrans);
+        var jual = Ctx().tb_jual.Single();
+        Assert.Equal(("Y", 2200.0, 5000.0), (jual.status_bayar, jual.total_transaksi, jual.total_bayar));
+    }
+
+    [Fact]
+    public void PenjualanForm_CreditSaleIsSavedUnpaidAndItsReceiptPrinted()
+    {
+        AddBarang("001", 10);
+        AddKonsumen("K1", "Budi", "H2");
+        string file = CetakTests.Printed();
+        File.Delete(file);
+        using var form = new PenjualanForm { mode_jual = 1 };
+        form.Show();
+        Field<MultiColumnComboBox>(form, "ComboKonsumen").SelectedValue = "K1";
+        var kode = Field<TextBoxExt>(form, "cariKodeTxt");
+        kode.Text = "001";
+        Press(kode, Keys.Enter);
+        var qty = Field<DoubleTextBox>(form, "qtyDbl");
+        qty.Text = "3";
+        Press(qty, Keys.Enter);
+        Field<SfButton>(form, "SimpanBtn").PerformClick();
+
+        var jual = Ctx().tb_jual.Single();
+        Assert.StartsWith("K", jual.id_jual);
+        Assert.Equal(("N", 3600.0), (jual.status_bayar, jual.total_transaksi));
+        Assert.Equal(7, Stok("001"));
+        Assert.Contains("No Nota   :" + jual.id_jual + "\n", Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file)));
     }
 }

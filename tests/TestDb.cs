@@ -1,6 +1,8 @@
 using Microsoft.EntityFrameworkCore;
 using PelreRix.Models;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,4 +52,41 @@ public abstract class TestDb
         using var ctx = Ctx();
         return ctx.tb_barang.Find(kode)!.stok!.Value;
     }
+
+    protected static T Field<T>(object form, string name) =>
+        (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(form)!;
+
+    /// <summary>Presses a key in a control, as the keyboard does: its KeyDown handlers run.</summary>
+    protected static void Press(Control control, Keys key) =>
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(control, new object[] { new KeyEventArgs(key) });
+
+    /// <summary>Clicks the button of an open message box (OK, Yes, No).</summary>
+    protected static void Click(Form box, string button) =>
+        box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+}
+
+/// <summary>
+/// Answers, as a user would, each message box or dialog that a screen opens while it lives: every
+/// new modal form is handed once to the answer, and its caption is kept in Captions.
+/// </summary>
+public sealed class Dialogs : IDisposable
+{
+    private readonly Timer timer = new Timer { Interval = 50 };
+    private readonly HashSet<Form> seen = new HashSet<Form>();
+    public List<string> Captions { get; } = new List<string>();
+
+    public Dialogs(Action<Form> answer)
+    {
+        timer.Tick += (s, e) =>
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
+            {
+                Captions.Add(form.Text);
+                form.BeginInvoke((Action)(() => answer(form)));
+            }
+        };
+        timer.Start();
+    }
+
+    public void Dispose() => timer.Dispose();
 }

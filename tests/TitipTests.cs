@@ -1,5 +1,12 @@
+using Microsoft.EntityFrameworkCore;
+using ObraNix.Penjualan;
 using PelreRix.Class;
 using PelreRix.Models;
+using PelreRix.Penjualan;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
+using Syncfusion.WinForms.DataGrid;
+using System.Windows.Forms;
 
 namespace PelreRix.Tests;
 
@@ -63,5 +70,79 @@ public class TitipTests : TestDb
             .Select(d => new PenjualanTitipClass(Ctx()).InsertPenjualan(Titip(d, ("001", 1, 1100)))).ToList();
 
         Assert.Equal(new[] { "T24070001", "T24070002", "T24080001" }, ids);
+    }
+
+    [Fact]
+    public void DataTitip_ListsTheUnpaidNotesAndEnterHandsOneBack()
+    {
+        AddBarang("001", 20);
+        AddKonsumen("K1", "Budi");
+        var paid = new PenjualanTitipClass(Ctx()).InsertPenjualan(Titip(new DateTime(2024, 7, 1), ("001", 1, 1100)));
+        var open = new PenjualanTitipClass(Ctx()).InsertPenjualan(Titip(new DateTime(2024, 7, 2), ("001", 2, 1100)));
+        using (var ctx = Ctx()) ctx.Database.ExecuteSqlRaw("UPDATE tb_jual_titip SET status_bayar = 'Y' WHERE id_jual_titip = {0}", paid);
+        using var form = new DataTitip();
+        form.Show();
+        var grid = Field<SfDataGrid>(form, "sfDataGrid1");
+
+        Assert.Equal(new[] { open }, grid.View.Records.Cast<tb_jual_titip_query>().Select(t => t.id_jual_titip));
+        grid.SelectedItem = grid.View.Records[0];
+        Press(grid.TableControl, Keys.Enter);
+        Assert.Equal(open, form.id_jual_titip);
+    }
+
+    [Fact]
+    public void PenjualanTitip_SettlesAReopenedNoteOnlyWhenThePaymentIsMade()
+    {
+        AddBarang("001", 7);
+        AddBarang("002", 10);
+        AddKonsumen("K1", "Budi", "H2");
+        var titip = Titip(DateTime.Now, ("001", 3, 1200), ("002", 1, 1100));
+        titip.details[0].tipe_harga = "H2";
+        var id = new PenjualanTitipClass(Ctx()).InsertPenjualan(titip);
+        bool pay = false;
+        using var dialogs = new Dialogs(box =>
+        {
+            if (box is DataTitip data)
+            {
+                var list = Field<SfDataGrid>(data, "sfDataGrid1");
+                list.SelectedItem = list.View.Records[0];
+                Press(list.TableControl, Keys.Enter);
+            }
+            else if (box is BayarPenjualan bayar && !pay) Field<SfButton>(bayar, "batalBtn").PerformClick();
+            else if (box is BayarPenjualan paying)
+            {
+                var amount = Field<CurrencyTextBox>(paying, "BayarTransaksi");
+                amount.Text = "5000";
+                Press(amount, Keys.Enter);
+            }
+            else Click(box, box.Text == "Konfirmasi" ? "No" : "OK");
+        });
+        using var form = new PenjualanTitip();
+        form.Show();
+        Field<SfButton>(form, "dataTitipBtn").PerformClick();
+        Assert.Equal(id, Field<TextBoxExt>(form, "id_jual").Text);
+        // One Gula Pasir comes back: typed into its Qty Kembali cell.
+        var table = Field<SfDataGrid>(form, "sfDataGrid1").TableControl;
+        var row = table.Rows.Cast<DataGridViewRow>().Single(r => ((tb_jualtitip_detail)r.Tag).kode_barang == "001");
+        table.CurrentCell = row.Cells["qty_kembali"];
+        table.BeginEdit(true);
+        table.EditingControl.Text = "1";
+        table.EndEdit();
+        var simpan = Field<SfButton>(form, "SimpanBtn");
+
+        simpan.PerformClick();
+        Assert.Single(new PenjualanClass(Ctx()).titips());
+        Assert.Equal((4.0, 9.0), (Stok("001"), Stok("002")));
+        Assert.Empty(Ctx().tb_jual);
+
+        pay = true;
+        simpan.PerformClick();
+        Assert.Empty(new PenjualanClass(Ctx()).titips());
+        Assert.Equal((5.0, 9.0), (Stok("001"), Stok("002")));
+        Assert.Equal("", Field<TextBoxExt>(form, "id_jual").Text);
+        using var ctx = Ctx();
+        Assert.Equal(new (string, double, string?, double?)[] { ("001", 2, "H2", 1000), ("002", 1, "H1", 1000) },
+            ctx.tb_jual_detail.OrderBy(d => d.kode_barang).AsEnumerable().Select(d => (d.kode_barang, d.qty, d.tipe_harga, d.harga_hpp)));
+        Assert.Equal(-2, ctx.tb_kartu_stok.Where(k => k.kode_barang == "001").Sum(k => k.masuk - k.keluar));
     }
 }
