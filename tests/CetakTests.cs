@@ -16,6 +16,8 @@ public class CetakTests : TestDb
         return Path.Combine(Path.GetTempPath(), "PelreRixTest.prn");
     }
 
+    internal static string Read(string file) => Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
+
     [Fact]
     public void LoadCetak_PrintsTheSaleReceipt()
     {
@@ -26,7 +28,7 @@ public class CetakTests : TestDb
 
         new CetakClass().LoadCetak(id);
 
-        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
+        var text = Read(file);
         var usaha = new TbUsaha(Ctx()).GetUsaha();
         Assert.StartsWith(usaha.nama + "\n" + usaha.alamat + "\n", text);
         Assert.Contains("No Nota   :" + id + "\n", text);
@@ -47,7 +49,7 @@ public class CetakTests : TestDb
 
         new CetakTitipClass().LoadCetak(id);
 
-        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file));
+        var text = Read(file);
         Assert.Contains("           NOTA BUKTI TITIP\n", text);
         Assert.Contains("Member    :Budi\n", text);
         Assert.Contains("Barang 001\n        4 X        1,200           4,800\n", text);
@@ -72,7 +74,6 @@ public class CetakTests : TestDb
         // The program reads printer.txt from its one folder; under the test host the receipt code lives in another.
         File.Copy(saved, Path.GetDirectoryName(typeof(CetakClass).Assembly.Location) + "/printer.txt", true);
         new CetakClass().LoadCetak(id);
-        var text = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "Kasir Dua.prn")));
-        Assert.Contains("No Nota   :" + id + "\n", text);
+        Assert.Contains("No Nota   :" + id + "\n", Read(Path.Combine(Path.GetTempPath(), "Kasir Dua.prn")));
     }
 }

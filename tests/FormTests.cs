@@ -85,7 +85,8 @@ public class FormTests : TestDb
         try
         {
             Field<SfButton>(form, "SimpanBtn").PerformClick();
-            Assert.Equal(("Toko Sumber Rejeki", usaha.alamat), (new TbUsaha(Ctx()).GetUsaha().nama, new TbUsaha(Ctx()).GetUsaha().alamat));
+            var saved = new TbUsaha(Ctx()).GetUsaha();
+            Assert.Equal(("Toko Sumber Rejeki", usaha.alamat), (saved.nama, saved.alamat));
         }
         finally
         {

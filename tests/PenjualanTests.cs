@@ -4,7 +4,6 @@ using PelreRix.Penjualan;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Controls;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace PelreRix.Tests;
@@ -146,6 +145,6 @@ public class PenjualanTests : TestDb
         Assert.StartsWith("K", jual.id_jual);
         Assert.Equal(("N", 3600.0), (jual.status_bayar, jual.total_transaksi));
         Assert.Equal(7, Stok("001"));
-        Assert.Contains("No Nota   :" + jual.id_jual + "\n", Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(file)));
+        Assert.Contains("No Nota   :" + jual.id_jual + "\n", CetakTests.Read(file));
     }
 }
