@@ -6,6 +6,7 @@ using PelreRix.Penjualan;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace PelreRix.Tests;
@@ -100,8 +101,10 @@ public class TitipTests : TestDb
         titip.details[0].tipe_harga = "H2";
         var id = new PenjualanTitipClass(Ctx()).InsertPenjualan(titip);
         bool pay = false;
+        var payments = new List<BayarPenjualan>();
         using var dialogs = new Dialogs(box =>
         {
+            if (box is BayarPenjualan shown) payments.Add(shown);
             if (box is DataTitip data)
             {
                 var list = Field<SfDataGrid>(data, "sfDataGrid1");
@@ -134,12 +137,14 @@ public class TitipTests : TestDb
         Assert.Single(new PenjualanClass(Ctx()).titips());
         Assert.Equal((4.0, 9.0), (Stok("001"), Stok("002")));
         Assert.Empty(Ctx().tb_jual);
+        Assert.True(payments.Single().IsDisposed);
 
         pay = true;
         simpan.PerformClick();
         Assert.Empty(new PenjualanClass(Ctx()).titips());
         Assert.Equal((5.0, 9.0), (Stok("001"), Stok("002")));
         Assert.Equal("", Field<TextBoxExt>(form, "id_jual").Text);
+        Assert.Equal(2, payments.Count(p => p.IsDisposed));
         using var ctx = Ctx();
         Assert.Equal(new (string, double, string?, double?)[] { ("001", 2, "H2", 1000), ("002", 1, "H1", 1000) },
             ctx.tb_jual_detail.OrderBy(d => d.kode_barang).AsEnumerable().Select(d => (d.kode_barang, d.qty, d.tipe_harga, d.harga_hpp)));

@@ -189,6 +189,7 @@ namespace PelreRix.Penjualan
                 // ShowDialog blocks, so the consignment record is updated only after the payment
                 // form closes.
                 pembayaran.ShowDialog();
+                pembayaran.Dispose();
                 // A cancelled payment saved no sale, so the note stays as it was.
                 if (!pembayaran.newTrans)
                 {
