@@ -22,9 +22,9 @@ namespace PelreRix.Class
          
             string appFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-            // The whole file content is used as the printer name, so a trailing newline in
-            // printer.txt becomes part of that name.
-            string varManufacturerName = System.IO.File.ReadAllText(appFolder + "/printer.txt");
+            // The file content, less surrounding whitespace such as a trailing newline, is the
+            // printer name.
+            string varManufacturerName = System.IO.File.ReadAllText(appFolder + "/printer.txt").Trim();
             Printer mngPrinter = new Printer(varManufacturerName, "IBM860");
             var profil = GetProfil();
 

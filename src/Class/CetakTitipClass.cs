@@ -24,9 +24,8 @@ namespace PelreRix.Class
 
             string appFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-            // The full file text is the printer name, so stray whitespace or a newline in
-            // printer.txt changes it.
-            string varManufacturerName = System.IO.File.ReadAllText(appFolder + "/printer.txt");
+            // The file text, less surrounding whitespace or a newline, is the printer name.
+            string varManufacturerName = System.IO.File.ReadAllText(appFolder + "/printer.txt").Trim();
             Printer mngPrinter = new Printer(varManufacturerName, "IBM860");
             var profil = GetProfil();
 

@@ -103,55 +103,57 @@ namespace PelreRix.Class
                     }
                 }
 
-                // Raw SQL runs immediately inside the transaction, while the tracked entities
-                // below wait for SaveChanges; both commit or roll back together.
-                var insertBeli = @"INSERT INTO pelrerix.tb_beli
-                (id_beli, tgl_beli, tgl_tempo, kode_supplier, status_bayar, total_hpp)
-                VALUES(@id_beli, @tgl_beli, @tgl_tempo,@kode_supplier, 'N',@total_hpp);";
-                _ctx.Database.ExecuteSqlRaw(insertBeli,
-                                       new MySqlConnector.MySqlParameter("@id_beli", pembelian.id_beli),
-                                       new MySqlConnector.MySqlParameter("@tgl_beli", pembelian.tgl_beli),
-                                       new MySqlConnector.MySqlParameter("@tgl_tempo", pembelian.tgl_tempo),
-                                       new MySqlConnector.MySqlParameter("@kode_supplier", pembelian.kode_supplier),
-                                       new MySqlConnector.MySqlParameter("@total_hpp", pembelian.total_hpp));
-                foreach (var d in pembelian.details)
-                {
-                    // Each line gets its own id, shared by its detail row and its stock-card row.
-                    string id_stok = Guid.NewGuid().ToString();
-                    var insertDetail = @"INSERT INTO pelrerix.tb_beli_detail
-                (id_nota, id, kode_barang, nama_barang, qty, harga_beli, subtotal)
-                VALUES(@id_nota, @id, @kode_barang, @nama_barang, @qty, @harga_beli, @subtotal);";
-                    _ctx.Database.ExecuteSqlRaw(insertDetail,
-                       new MySqlConnector.MySqlParameter("@id_nota", pembelian.id_beli),
-                       new MySqlConnector.MySqlParameter("@id", id_stok),
-                       new MySqlConnector.MySqlParameter("@kode_barang", d.kode_barang),
-                       new MySqlConnector.MySqlParameter("@nama_barang", d.nama_barang),
-                       new MySqlConnector.MySqlParameter("@qty", d.qty),
-                       new MySqlConnector.MySqlParameter("@harga_beli", d.harga_beli),
-                       new MySqlConnector.MySqlParameter("@subtotal", d.subtotal)
-                       );
-                    var Kartu = new tb_kartu_stok()
-                    {
-                        id = id_stok,
-                        tanggal = pembelian.tgl_beli,
-                        kode_barang = d.kode_barang,
-                        id_nota = pembelian.id_beli,
-                        masuk = d.qty,
-                        keluar = 0,
-                    };
-                    _ctx.tb_kartu_stok.Add(Kartu);
-
-                    // Items missing from tb_barang still get a detail and a stock-card row, but no
-                    // stock change.
-                    var stok = _ctx.tb_barang.Find(d.kode_barang);
-                    if (stok != null)
-                    {
-                        stok.stok += d.qty;
-                        _ctx.tb_barang.Update(stok);
-                    }
-                }
+                // The raw inserts are inside the try too, so a number that already exists is
+                // reported like any other failure.
                 try
                 {
+                    // Raw SQL runs immediately inside the transaction, while the tracked entities
+                    // below wait for SaveChanges; both commit or roll back together.
+                    var insertBeli = @"INSERT INTO pelrerix.tb_beli
+                (id_beli, tgl_beli, tgl_tempo, kode_supplier, status_bayar, total_hpp)
+                VALUES(@id_beli, @tgl_beli, @tgl_tempo,@kode_supplier, 'N',@total_hpp);";
+                    _ctx.Database.ExecuteSqlRaw(insertBeli,
+                                           new MySqlConnector.MySqlParameter("@id_beli", pembelian.id_beli),
+                                           new MySqlConnector.MySqlParameter("@tgl_beli", pembelian.tgl_beli),
+                                           new MySqlConnector.MySqlParameter("@tgl_tempo", pembelian.tgl_tempo),
+                                           new MySqlConnector.MySqlParameter("@kode_supplier", pembelian.kode_supplier),
+                                           new MySqlConnector.MySqlParameter("@total_hpp", pembelian.total_hpp));
+                    foreach (var d in pembelian.details)
+                    {
+                        // Each line gets its own id, shared by its detail row and its stock-card row.
+                        string id_stok = Guid.NewGuid().ToString();
+                        var insertDetail = @"INSERT INTO pelrerix.tb_beli_detail
+                (id_nota, id, kode_barang, nama_barang, qty, harga_beli, subtotal)
+                VALUES(@id_nota, @id, @kode_barang, @nama_barang, @qty, @harga_beli, @subtotal);";
+                        _ctx.Database.ExecuteSqlRaw(insertDetail,
+                           new MySqlConnector.MySqlParameter("@id_nota", pembelian.id_beli),
+                           new MySqlConnector.MySqlParameter("@id", id_stok),
+                           new MySqlConnector.MySqlParameter("@kode_barang", d.kode_barang),
+                           new MySqlConnector.MySqlParameter("@nama_barang", d.nama_barang),
+                           new MySqlConnector.MySqlParameter("@qty", d.qty),
+                           new MySqlConnector.MySqlParameter("@harga_beli", d.harga_beli),
+                           new MySqlConnector.MySqlParameter("@subtotal", d.subtotal)
+                           );
+                        var Kartu = new tb_kartu_stok()
+                        {
+                            id = id_stok,
+                            tanggal = pembelian.tgl_beli,
+                            kode_barang = d.kode_barang,
+                            id_nota = pembelian.id_beli,
+                            masuk = d.qty,
+                            keluar = 0,
+                        };
+                        _ctx.tb_kartu_stok.Add(Kartu);
+
+                        // Items missing from tb_barang still get a detail and a stock-card row, but no
+                        // stock change.
+                        var stok = _ctx.tb_barang.Find(d.kode_barang);
+                        if (stok != null)
+                        {
+                            stok.stok += d.qty;
+                            _ctx.tb_barang.Update(stok);
+                        }
+                    }
                     _ctx.SaveChanges();
                     transaction.Commit();
                     return true;
@@ -159,8 +161,7 @@ namespace PelreRix.Class
                 catch (Exception e)
                 {
                     transaction.Rollback();
-                    // A failure is reported to the user and returns false rather than rethrowing;
-                    // errors from the raw inserts above are thrown outside this try.
+                    // A failure is reported to the user and returns false rather than rethrowing.
                     MessageBox.Show("Data Tidak Tersimpan" + e.Message, "Tidak Tersimpan", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }

@@ -130,7 +130,7 @@ VALUES(@id_jual_titip,
 
                 _ctx.Database.ExecuteSqlRaw(queryDetail,
                     new MySqlParameter("@id_jual_titip", penjualan.id_jual_titip),
-                    new MySqlParameter("@id", Guid.NewGuid().ToString()),
+                    new MySqlParameter("@id", item.id),
                     new MySqlParameter("@kode_barang", item.kode_barang),
                     new MySqlParameter("@qty_titip", item.qty_titip),
                     new MySqlParameter("@qty_kembali", item.qty_kembali),

@@ -67,7 +67,8 @@ namespace PelreRix.Class
 
         private string autoNumber()
         {
-            var category = _ctx.tb_barang.OrderByDescending(e => e.kode_barang).FirstOrDefault();
+            // Longer codes are larger numbers, so "1000" comes after "999".
+            var category = _ctx.tb_barang.OrderByDescending(e => e.kode_barang.Length).ThenByDescending(e => e.kode_barang).FirstOrDefault();
             if (category is null)
             {
                 return "001";

@@ -66,8 +66,13 @@ namespace PelreRix.MasterData
             {
                 // Pressing Enter takes the value of the first grid column of the current row as
                 // the chosen code and closes the form.
-                var selindex = sfDataGrid1.CurrentCell.RowIndex;
+                var selindex = sfDataGrid1.CurrentCell?.RowIndex ?? -1;
                 var selrecord = sfDataGrid1.GetRecordAtRowIndex(selindex);
+                // With no row to pick, such as an empty search result, the form stays open.
+                if (selrecord == null)
+                {
+                    return;
+                }
                 var kolom = sfDataGrid1.Columns[0];
                 sfDataGrid1.CurrentItem = selrecord;
                 var namekolom = kolom.MappingName;

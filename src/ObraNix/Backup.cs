@@ -15,7 +15,10 @@ namespace ObraNix
 
         private void button1_Click(object sender, EventArgs e)
         {
-            folderBrowser1.ShowDialog();
+            if (folderBrowser1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string backupDirectoryPath = folderBrowser1.DirectoryPath;
 
 

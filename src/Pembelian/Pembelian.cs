@@ -68,8 +68,8 @@ namespace PelreRix.Pembelian
 
                     barang = this.Barang.GetBarang(cariKodeTxt.Text);
 
-                    // A fresh detail is made on every lookup because qtyDbl_KeyDown fills in and
-                    // adds this same instance to details; reusing one object would make several
+                    // A fresh detail is made on every lookup, and again by qtyDbl_KeyDown before it
+                    // fills one in and adds it to details; reusing one object would make several
                     // grid rows share it.
                     detail = new tb_beli_detail();
 
@@ -87,7 +87,12 @@ namespace PelreRix.Pembelian
                     }
                     else
                     {
+                        // An unknown code opens the search; the picked code is looked up with the
+                        // next Enter.
                         CariBarang cari = new CariBarang();
+                        cari.ShowDialog();
+                        cariKodeTxt.Text = cari.kodeTerpilih;
+                        cari.Dispose();
                         return;
                     }
                 }
@@ -129,6 +134,11 @@ namespace PelreRix.Pembelian
 
         private void SimpanBtn_Click(object sender, EventArgs e)
         {
+            if (ComboSupplier.SelectedValue == null)
+            {
+                MessageBox.Show("Supplier belum dipilih");
+                return;
+            }
             beli.id_beli = id_beli.Text;
             beli.tgl_beli = tgl_beli.Value;
             beli.tgl_tempo = tgl_jatuh_tempo.Value;
@@ -145,6 +155,11 @@ namespace PelreRix.Pembelian
             {
                 MessageBox.Show("Data Pembelian Berhasil Disimpan");
             }
+            else
+            {
+                // InsertPembelian has shown the error; the entries stay for another try.
+                return;
+            }
 
             id_beli.Text = "";
             tgl_beli.Value = DateTime.Now;
@@ -152,6 +167,7 @@ namespace PelreRix.Pembelian
             totalBeli.DecimalValue = decimal.Zero;
 
             details.Clear();
+            HitungTotal();
         }
 
         private void sfDataGrid1_CurrentCellEndEdit(object sender, CurrentCellEndEditEventArgs e)
@@ -163,10 +179,9 @@ namespace PelreRix.Pembelian
             sfDataGrid1.CurrentItem= record;
             var value = record.GetType().GetProperty(column.MappingName).GetValue(record,null);
             string kodeTerpilih = value.ToString();
-            // Column 2 is read as the item code, and the first detail with that code is the one
-            // recomputed. When the same code appears on several lines, only that first line is
-            // updated.
-            detail = details.Where(b => b.kode_barang ==kodeTerpilih).FirstOrDefault();
+            // The edited row itself is recomputed, also when its item code appears on other
+            // lines.
+            detail = record as tb_beli_detail;
             if (detail != null)
             {
                 // Recalculates after a price or qty edit in the grid, e.g. 12000 × 3 = 36000, then
@@ -189,6 +204,8 @@ namespace PelreRix.Pembelian
                 // A qty of zero or less adds nothing and leaves the entry fields as they are.
                 if (qtyDbl.DoubleValue > 0)
                 {
+                    // A grid edit or an earlier add leaves detail on a row already in the list.
+                    detail = new tb_beli_detail();
                     detail.id_nota = id_beli.Text;
                     detail.kode_barang = cariKodeTxt.Text;
                     // Every line gets its own GUID, so two lines with the same code stay separate

@@ -162,6 +162,12 @@ namespace PelreRix.Penjualan
         {
             if (e.KeyCode == Keys.Enter)
             {
+                // Prices come from the customer, so an item is looked up only once one is chosen.
+                if (ComboKonsumen.SelectedValue == null)
+                {
+                    MessageBox.Show("Customer belum dipilih");
+                    return;
+                }
                 if (cariKodeTxt.Text != "")
                 {
                     konsumen = new TbKonsumen(new jaya_makmurContext());
@@ -194,7 +200,12 @@ namespace PelreRix.Penjualan
                     }
                     else
                     {
+                        // An unknown code opens the search; the picked code is looked up with the
+                        // next Enter.
                         CariBarang form = new CariBarang();
+                        form.ShowDialog();
+                        cariKodeTxt.Text = form.kodeTerpilih;
+                        form.Dispose();
                     }
                 }
                 else
@@ -214,9 +225,12 @@ namespace PelreRix.Penjualan
                     {
                         cariKodeTxt.Text = _cbarang.kode_barang;
                         nama_barangTxt.Text = _cbarang.nama_barang;
-                        // This branch starts the price at hargapokok. The tipeHarga assignment
-                        // below may then replace it through tipeHarga_TextChanged.
-                        harga_akhirDec.DecimalValue = (decimal)_cbarang.hargapokok!.Value;
+                        // As for a typed code, the price starts at HargaTerpilih's. The tipeHarga
+                        // assignment below may then replace it through tipeHarga_TextChanged.
+                        harga_akhirDec.DecimalValue = (decimal)HargaTerpilih(
+                            ComboKonsumen.SelectedValue.ToString(),
+                            _cbarang
+                        ).harga;
                         qtyDbl.DoubleValue = 1;
                         tipeHarga.Text = HargaTerpilih(
                             ComboKonsumen.SelectedValue.ToString(),
@@ -253,7 +267,14 @@ namespace PelreRix.Penjualan
                 // Zero or negative quantities are refused and nothing is added.
                 if (qtyDbl.DoubleValue > 0)
                 {
+                    // An empty or unknown code has no item to add.
+                    if (Barang.GetBarang(cariKodeTxt.Text) == null)
+                    {
+                        return;
+                    }
                     var hargapokok = (double)Barang.GetBarang(cariKodeTxt.Text)!.hargapokok!;
+                    // A grid edit or an earlier add leaves detail on a row already in the list.
+                    detail = new tb_jual_detail();
                     // Needs a customer selected in ComboKonsumen; SelectedValue is dereferenced
                     // without a check.
                     detail.id_member = ComboKonsumen.SelectedValue.ToString()!;
@@ -313,6 +334,11 @@ namespace PelreRix.Penjualan
 
         private void SimpanBtn_Click(object sender, EventArgs e)
         {
+            if (ComboKonsumen.SelectedValue == null)
+            {
+                MessageBox.Show("Customer belum dipilih");
+                return;
+            }
             jual.id_jual = id_jual.Text;
             jual.keterangan = keteranganTxt.Text;
             jual.tgl_jual = DateTime.Now;
@@ -338,7 +364,7 @@ namespace PelreRix.Penjualan
                     details.Clear();
                     id_jual.Text = "";
                     totalJual.DecimalValue = 0;
-                    totalJual.DecimalValue = 0;
+                    HitungTotal();
                 }
 
                 bayar.Dispose();
@@ -357,7 +383,7 @@ namespace PelreRix.Penjualan
                 details.Clear();
                 id_jual.Text = "";
                 totalJual.DecimalValue = 0;
-                totalJual.DecimalValue = 0;
+                HitungTotal();
             }
         }
 
@@ -409,9 +435,8 @@ namespace PelreRix.Penjualan
             string kodeTerpilih = valueKode.ToString();
             string harga = valueHarga.ToString();
 
-            // Only the first row with this item code is repriced, so with duplicate codes a later
-            // row edited in the grid keeps its old price.
-            detail = details.Where(b => b.kode_barang == kodeTerpilih).FirstOrDefault();
+            // The edited row itself is repriced, also when its item code appears on other rows.
+            detail = record as tb_jual_detail;
 
             if (detail != null)
             {
@@ -432,9 +457,8 @@ namespace PelreRix.Penjualan
                 var value = record.GetType().GetProperty(columnKode.MappingName).GetValue(record);
 
                 string kodeTerpilih = value.ToString();
-                // Removes the first row whose code matches the current row's code, which is not
-                // always the highlighted row when a code appears twice.
-                detail = details.Where(b => b.kode_barang == kodeTerpilih).FirstOrDefault();
+                // Removes the highlighted row, also when its code appears on other rows.
+                detail = record as tb_jual_detail;
                 if (detail != null)
                 {
                     details.Remove(detail);

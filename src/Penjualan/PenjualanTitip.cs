@@ -115,6 +115,11 @@ namespace PelreRix.Penjualan
         /// </summary>
         private void SimpanBtn_Click(object sender, EventArgs e)
         {
+            if (ComboKonsumen.SelectedValue == null)
+            {
+                MessageBox.Show("Customer belum dipilih");
+                return;
+            }
             jual.id_jual_titip = id_jual.Text;
             // The saved date is the moment of saving; the tgl_jual picker value is not used here.
             jual.tgl_jual = DateTime.Now;
@@ -144,7 +149,7 @@ namespace PelreRix.Penjualan
                     MessageBox.Show("Data Penjualan Berhasil Disimpan");
                     details.Clear();
                     totalJual.DecimalValue = 0;
-                    totalJual.DecimalValue = 0;
+                    HitungTotal();
                 }                
             }
             else
@@ -203,7 +208,7 @@ namespace PelreRix.Penjualan
                     details.Clear();
                     id_jual.Text = "";
                     totalJual.DecimalValue = 0;
-                    totalJual.DecimalValue = 0;
+                    HitungTotal();
                 }
             }
         }
@@ -245,12 +250,17 @@ namespace PelreRix.Penjualan
 
         /// <summary>
         /// Enter with a code looks the item up directly; Enter on an empty box opens the search
-        /// dialog first. ComboKonsumen must have a selection, or SelectedValue.ToString throws.
+        /// dialog first. ComboKonsumen must have a selection, else nothing is looked up.
         /// </summary>
         private void cariKodeTxt_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
+                if (ComboKonsumen.SelectedValue == null)
+                {
+                    MessageBox.Show("Customer belum dipilih");
+                    return;
+                }
                 if (!(cariKodeTxt.Text == ""))
                 {
                     konsumen = new TbKonsumen(new jaya_makmurContext());
@@ -271,7 +281,12 @@ namespace PelreRix.Penjualan
                     }
                     else
                     {
+                        // An unknown code opens the search; the picked code is looked up with the
+                        // next Enter.
                         MasterData.CariBarang FrmCari = new MasterData.CariBarang();
+                        FrmCari.ShowDialog();
+                        cariKodeTxt.Text = FrmCari.kodeTerpilih;
+                        FrmCari.Dispose();
                     }
 
                 }
@@ -288,9 +303,8 @@ namespace PelreRix.Penjualan
                     {
                         cariKodeTxt.Text = barang.kode_barang;
                         nama_barangTxt.Text = barang.nama_barang;
-                        // On the search path the price box starts at the item's cost price, not
-                        // the tier price.
-                        harga_akhirDec.DecimalValue = (decimal)barang.hargapokok!;
+                        // As for a typed code, the price is the customer's history or tier price.
+                        harga_akhirDec.DecimalValue = (decimal)HargaTerpilih(ComboKonsumen.SelectedValue.ToString(), barang).harga;
                         tipeHarga.Text = HargaTerpilih(ComboKonsumen.SelectedValue.ToString(), barang).tipe_harga;
                         qtyDbl.DoubleValue = 1;
                         satuanTxt.Text = barang.satuan;
@@ -323,9 +337,16 @@ namespace PelreRix.Penjualan
                 if (qtyDbl.DoubleValue > 0)
                 {
                     var hasil = Barang.GetBarang(cariKodeTxt.Text);
+                    // An empty or unknown code has no item to add.
+                    if (hasil == null)
+                    {
+                        return;
+                    }
                     // Cost is re-read by code at add time, so the row holds the current cost
                     // price.
                     double hpp = (double)hasil.hargapokok!;
+                    // A grid edit or an earlier add leaves detail on a row already in the list.
+                    detail = new tb_jualtitip_detail();
 
                     detail.tipe_harga = tipeHarga.Text;
                     detail.id_jual_titip = id_jual.Text;
@@ -392,8 +413,8 @@ namespace PelreRix.Penjualan
             string kodeTerpilih = value.ToString();
             string tipe_harga = value_tipe.ToString();
 
-            // With duplicate item codes, only the first matching row is updated.
-            detail = details.Where(b => b.kode_barang == kodeTerpilih).FirstOrDefault();
+            // The edited row itself is updated, also when its item code appears on other rows.
+            detail = record as tb_jualtitip_detail;
             if (detail != null)
             {
                 detail.harga_jual = harga_jual(kodeTerpilih, tipe_harga);

@@ -43,14 +43,15 @@ public class TokoForm : SfForm
     }
 
     /// <summary>
-    /// Reads the first tb_usaha row without tracking. The context stays open in _ctx for the save.
+    /// Reads the first tb_usaha row without tracking; with no row the boxes stay empty. The context
+    /// stays open in _ctx for the save.
     /// </summary>
     private void TokoForm_Load(object sender, EventArgs e)
     {
         _ctx = new jaya_makmurContext();
         var result = _ctx.tb_usaha.AsNoTracking().FirstOrDefault();
-        namaTxt.Text = result.nama;
-        alamatTxt.Text = result.alamat;
+        namaTxt.Text = result?.nama;
+        alamatTxt.Text = result?.alamat;
         
     }
 
@@ -176,6 +177,7 @@ public class TokoForm : SfForm
         Style.MdiChild.IconHorizontalAlignment = HorizontalAlignment.Center;
         Style.MdiChild.IconVerticalAlignment = VerticalAlignment.Center;
         Text = "Identitas Toko";
+        KeyPreview = true;
         Load += TokoForm_Load;
         KeyDown += TokoForm_KeyDown;
         ((System.ComponentModel.ISupportInitialize)namaTxt).EndInit();
