@@ -11,6 +11,7 @@ using Syncfusion.WinForms.Controls;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace PelreRix.Tests;
@@ -43,6 +44,10 @@ public class FormTests : TestDb
         form.Show();
 
         Assert.Equal("/srv/backup", Field<TextBoxExt>(form, "textBoxExt1").Text);
+        // The folder dialog closed without a choice keeps the folder.
+        using (new Dialogs(dialog => dialog.Close()))
+            Field<Button>(form, "button1").PerformClick();
+        Assert.Equal("/srv/backup", File.ReadAllText(file));
         File.Delete(file);
         using var again = new ObraNix.Backup();
         again.Show();
@@ -87,11 +92,21 @@ public class FormTests : TestDb
             Field<SfButton>(form, "SimpanBtn").PerformClick();
             var saved = new TbUsaha(Ctx()).GetUsaha();
             Assert.Equal(("Toko Sumber Rejeki", usaha.alamat), (saved.nama, saved.alamat));
+            // With no store row yet the screen still opens, its boxes empty.
+            Ctx().Database.ExecuteSqlRaw("DELETE FROM tb_usaha");
+            using var empty = new TokoForm();
+            Exception? failed = null;
+            ThreadExceptionEventHandler loadFailed = (s, e) => failed = e.Exception;
+            Application.ThreadException += loadFailed; // where Show hands an exception thrown by Load
+            empty.Show();
+            Application.ThreadException -= loadFailed;
+            Assert.Null(failed);
+            Assert.Equal("", Field<TextBoxExt>(empty, "namaTxt").Text);
         }
         finally
         {
             using var ctx = Ctx();
-            ctx.Database.ExecuteSqlRaw("UPDATE tb_usaha SET nama = {0}, alamat = {1}", usaha.nama, usaha.alamat);
+            ctx.Database.ExecuteSqlRaw("DELETE FROM tb_usaha; INSERT INTO tb_usaha (nama, alamat) VALUES ({0}, {1})", usaha.nama, usaha.alamat);
         }
     }
 }

@@ -23,6 +23,17 @@ public class MasterDataTests : TestDb
     }
 
     [Fact]
+    public void InsertBarang_NumbersOnPastNineHundredNinetyNine()
+    {
+        AddBarang("999", 0);
+        var tb = new TbBarang(Ctx());
+        tb.InsertBarang(new tb_barang { nama_barang = "Item A", isJual = "Y", stok = 0 });
+        tb.InsertBarang(new tb_barang { nama_barang = "Item B", isJual = "Y", stok = 0 });
+
+        Assert.Equal(new[] { "1000", "1001", "999" }, new TbBarang(Ctx()).GetBarangs().Select(b => b.kode_barang));
+    }
+
+    [Fact]
     public void Barang_EditIsSavedAndOnlyItemsForSaleAreListed()
     {
         AddBarang("001", 5);
@@ -116,6 +127,10 @@ public class MasterDataTests : TestDb
         var cari = Field<TextBoxExt>(form, "cariNama");
         var grid = Field<SfDataGrid>(form, "sfDataGrid1");
 
+        cari.Text = "zzz";
+        Press(grid.TableControl, Keys.Enter);
+        Assert.Null(form.kodeTerpilih);
+        Assert.True(form.Visible);
         cari.Text = "SABUN";
         Assert.Equal(new[] { "002" }, grid.View.Records.Cast<tb_barang>().Select(b => b.kode_barang));
         Press(cari, Keys.Down);

@@ -1,5 +1,10 @@
 using PelreRix.Class;
 using PelreRix.Models;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
+using Syncfusion.WinForms.DataGrid;
+using System.Collections.ObjectModel;
+using System.Windows.Forms;
 
 namespace PelreRix.Tests;
 
@@ -66,5 +71,55 @@ public class PembelianTests : TestDb
         using var check = Ctx();
         Assert.Equal("Y", check.tb_beli.Find("B24030001")!.status_bayar);
         Assert.Equal("N", check.tb_beli.Find("B24030002")!.status_bayar);
+    }
+
+    [Fact]
+    public void PembelianForm_RecomputesTheEditedLineAndKeepsEntriesWhenTheSaveFails()
+    {
+        AddBarang("001", 0);
+        AddBarang("002", 0);
+        new TbSuplier(Ctx()).AddSuplier(new tb_supplier { kode = "S1", nama = "CV Maju", alamat = "", kota = "", provinsi = "" });
+        using var dialogs = new Dialogs(box => Click(box, "OK"));
+        using var form = new Pembelian.Pembelian();
+        form.Show();
+        var supplier = Field<MultiColumnComboBox>(form, "ComboSupplier");
+        var kode = Field<TextBoxExt>(form, "cariKodeTxt");
+        var qty = Field<DoubleTextBox>(form, "qtyDbl");
+        var simpan = Field<SfButton>(form, "SimpanBtn");
+        var lines = Field<ObservableCollection<tb_beli_detail>>(form, "details");
+        void Add(string code, string count, bool lookUp = true)
+        {
+            kode.Text = code;
+            if (lookUp) Press(kode, Keys.Enter);
+            qty.Text = count;
+            Press(qty, Keys.Enter);
+        }
+
+        supplier.SelectedIndex = -1;
+        simpan.PerformClick();
+        Assert.Equal(new[] { "" }, dialogs.Captions);
+        supplier.SelectedValue = "S1";
+        Add("001", "2");
+        Add("001", "1");
+        EditCell(Field<SfDataGrid>(form, "sfDataGrid1"), 1, "qty", "4");
+        Assert.Equal(new double?[] { 2000, 4000 }, lines.Select(l => l.subtotal));
+        // A code typed without Enter, after the grid edit: a line of its own.
+        Add("002", "3", lookUp: false);
+        Assert.Equal(new[] { ("001", 2.0), ("001", 4.0), ("002", 3.0) }, lines.Select(l => (l.kode_barang, l.qty)));
+
+        using (var ctx = Ctx())
+        {
+            ctx.tb_beli.Add(new tb_beli { id_beli = "INV-7", kode_supplier = "S1", status_bayar = "N" });
+            ctx.SaveChanges();
+        }
+        Field<TextBoxExt>(form, "id_beli").Text = "INV-7";
+        simpan.PerformClick();
+        Assert.Equal("Tidak Tersimpan", dialogs.Captions.Last());
+        Assert.Equal(3, lines.Count);
+        Field<TextBoxExt>(form, "id_beli").Text = "INV-8";
+        simpan.PerformClick();
+        Assert.Empty(lines);
+        Assert.Equal(6000, Ctx().tb_beli.Find("INV-8")!.total_hpp);
+        Assert.Equal((6.0, 3.0), (Stok("001"), Stok("002")));
     }
 }

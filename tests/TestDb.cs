@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using PelreRix.Models;
+using Syncfusion.WinForms.DataGrid;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -59,6 +60,16 @@ public abstract class TestDb
     /// <summary>Presses a key in a control, as the keyboard does: its KeyDown handlers run.</summary>
     protected static void Press(Control control, Keys key) =>
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(control, new object[] { new KeyEventArgs(key) });
+
+    /// <summary>Types text into a grid cell and ends the edit, as the keyboard does.</summary>
+    protected static void EditCell(SfDataGrid grid, int row, string column, string text)
+    {
+        var table = grid.TableControl;
+        table.CurrentCell = table.Rows[row].Cells[column];
+        table.BeginEdit(true);
+        table.EditingControl.Text = text;
+        table.EndEdit();
+    }
 
     /// <summary>Clicks the button of an open message box (OK, Yes, No).</summary>
     protected static void Click(Form box, string button) =>
