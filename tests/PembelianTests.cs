@@ -83,28 +83,19 @@ public class PembelianTests : TestDb
         using var form = new Pembelian.Pembelian();
         form.Show();
         var supplier = Field<MultiColumnComboBox>(form, "ComboSupplier");
-        var kode = Field<TextBoxExt>(form, "cariKodeTxt");
-        var qty = Field<DoubleTextBox>(form, "qtyDbl");
         var simpan = Field<SfButton>(form, "SimpanBtn");
         var lines = Field<ObservableCollection<tb_beli_detail>>(form, "details");
-        void Add(string code, string count, bool lookUp = true)
-        {
-            kode.Text = code;
-            if (lookUp) Press(kode, Keys.Enter);
-            qty.Text = count;
-            Press(qty, Keys.Enter);
-        }
 
         supplier.SelectedIndex = -1;
         simpan.PerformClick();
         Assert.Equal(new[] { "" }, dialogs.Captions);
         supplier.SelectedValue = "S1";
-        Add("001", "2");
-        Add("001", "1");
+        AddLine(form, "001", "2");
+        AddLine(form, "001", "1");
         EditCell(Field<SfDataGrid>(form, "sfDataGrid1"), 1, "qty", "4");
         Assert.Equal(new double?[] { 2000, 4000 }, lines.Select(l => l.subtotal));
         // A code typed without Enter, after the grid edit: a line of its own.
-        Add("002", "3", lookUp: false);
+        AddLine(form, "002", "3", lookUp: false);
         Assert.Equal(new[] { ("001", 2.0), ("001", 4.0), ("002", 3.0) }, lines.Select(l => (l.kode_barang, l.qty)));
 
         using (var ctx = Ctx())

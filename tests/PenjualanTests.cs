@@ -147,4 +147,36 @@ public class PenjualanTests : TestDb
         Assert.Equal(7, Stok("001"));
         Assert.Contains("No Nota   :" + jual.id_jual + "\n", CetakTests.Read(file));
     }
+
+    [Fact]
+    public void PenjualanForm_PricesAndRecomputesEachLineItself()
+    {
+        AddBarang("001", 10);
+        AddBarang("002", 10);
+        AddKonsumen("K1", "Budi", "H2");
+        using var dialogs = new Dialogs(box => { if (box is MasterData.CariBarang cari) Pick(cari, "002"); else Click(box, "OK"); });
+        using var form = new PenjualanForm();
+        form.Show();
+        var konsumen = Field<MultiColumnComboBox>(form, "ComboKonsumen");
+        var lines = Field<System.Collections.ObjectModel.ObservableCollection<tb_jual_detail>>(form, "details");
+
+        konsumen.SelectedIndex = -1;
+        AddLine(form, "001", "1");
+        Field<SfButton>(form, "SimpanBtn").PerformClick();
+        Assert.Equal(new[] { "", "" }, dialogs.Captions);
+        konsumen.SelectedValue = "K1";
+        AddLine(form, "", "2", lookUp: false);
+        Assert.Empty(lines);
+        AddLine(form, "001", "2");
+        // Through Cari Barang, with tipeHarga still H2 from the line before: the H2 price, not cost.
+        Press(Field<TextBoxExt>(form, "cariKodeTxt"), Keys.Enter);
+        Assert.Equal(1200, Field<CurrencyTextBox>(form, "harga_akhirDec").DecimalValue);
+        Press(Field<DoubleTextBox>(form, "qtyDbl"), Keys.Enter);
+        AddLine(form, "001", "1");
+        EditCell(Field<Syncfusion.WinForms.DataGrid.SfDataGrid>(form, "sfDataGrid1"), 2, "qty", "5");
+        AddLine(form, "002", "3", lookUp: false);
+
+        Assert.Equal(new[] { ("001", 2.0, 2400.0), ("002", 1, 1200), ("001", 5, 6000), ("002", 3, 0) },
+            lines.Select(l => (l.kode_barang, l.qty, l.subtotal)));
+    }
 }

@@ -1,5 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using PelreRix.Models;
+using PelreRix.MasterData;
+using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.DataGrid;
 using System.Collections.Generic;
 using System.IO;
@@ -60,6 +62,27 @@ public abstract class TestDb
     /// <summary>Presses a key in a control, as the keyboard does: its KeyDown handlers run.</summary>
     protected static void Press(Control control, Keys key) =>
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(control, new object[] { new KeyEventArgs(key) });
+
+    /// <summary>
+    /// Adds a line on a purchase or sales screen: the code (looked up with Enter unless lookUp is
+    /// false), then the qty and Enter.
+    /// </summary>
+    protected static void AddLine(Form form, string code, string qty, bool lookUp = true)
+    {
+        var kode = Field<TextBoxExt>(form, "cariKodeTxt");
+        kode.Text = code;
+        if (lookUp) Press(kode, Keys.Enter);
+        Field<DoubleTextBox>(form, "qtyDbl").Text = qty;
+        Press(Field<DoubleTextBox>(form, "qtyDbl"), Keys.Enter);
+    }
+
+    /// <summary>Picks an item in an open Cari Barang dialog with Enter.</summary>
+    protected static void Pick(CariBarang cari, string code)
+    {
+        var grid = Field<SfDataGrid>(cari, "sfDataGrid1");
+        grid.SelectedItem = grid.View.Records.Cast<tb_barang>().Single(b => b.kode_barang == code);
+        Press(grid.TableControl, Keys.Enter);
+    }
 
     /// <summary>Types text into a grid cell and ends the edit, as the keyboard does.</summary>
     protected static void EditCell(SfDataGrid grid, int row, string column, string text)

@@ -150,4 +150,44 @@ public class TitipTests : TestDb
             ctx.tb_jual_detail.OrderBy(d => d.kode_barang).AsEnumerable().Select(d => (d.kode_barang, d.qty, d.tipe_harga, d.harga_hpp)));
         Assert.Equal(-2, ctx.tb_kartu_stok.Where(k => k.kode_barang == "001").Sum(k => k.masuk - k.keluar));
     }
+
+    [Fact]
+    public void UpdateTitip_ReachesTheLinesJustInserted()
+    {
+        AddBarang("001", 20);
+        AddKonsumen("K1", "Budi");
+        var titip = Titip(new DateTime(2024, 7, 1), ("001", 10, 1100));
+        new PenjualanTitipClass(Ctx()).InsertPenjualan(titip);
+        titip.details[0].qty_kembali = 4;
+        new PenjualanTitipClass(Ctx()).UpdatePenjualan(titip);
+
+        Assert.Equal(4, Ctx().tb_jualtitip_detail.Single().qty_kembali);
+    }
+
+    [Fact]
+    public void PenjualanTitip_PricesAndRecomputesEachLineItself()
+    {
+        AddBarang("001", 10);
+        AddBarang("002", 10);
+        AddKonsumen("K1", "Budi", "H2");
+        using var dialogs = new Dialogs(box => { if (box is MasterData.CariBarang cari) Pick(cari, "002"); else Click(box, "OK"); });
+        using var form = new PenjualanTitip();
+        form.Show();
+        var konsumen = Field<MultiColumnComboBox>(form, "ComboKonsumen");
+        var lines = Field<System.Collections.ObjectModel.ObservableCollection<tb_jualtitip_detail>>(form, "details");
+
+        konsumen.SelectedIndex = -1;
+        Field<SfButton>(form, "SimpanBtn").PerformClick();
+        Assert.Equal(new[] { "" }, dialogs.Captions);
+        konsumen.SelectedValue = "K1";
+        AddLine(form, "", "2", lookUp: false);
+        Assert.Empty(lines);
+        AddLine(form, "001", "3");
+        AddLine(form, "", "1"); // Cari Barang picks 002
+        AddLine(form, "001", "1");
+        EditCell(Field<SfDataGrid>(form, "sfDataGrid1"), 2, "qty_titip", "4");
+
+        Assert.Equal(new[] { ("001", 3.0, 3600.0), ("002", 1, 1200), ("001", 4, 4800) },
+            lines.Select(l => (l.kode_barang, l.qty_titip, l.subtotal)));
+    }
 }

@@ -267,16 +267,15 @@ namespace PelreRix.Penjualan
                 // Zero or negative quantities are refused and nothing is added.
                 if (qtyDbl.DoubleValue > 0)
                 {
-                    // An empty or unknown code has no item to add.
-                    if (Barang.GetBarang(cariKodeTxt.Text) == null)
+                    // An empty or unknown code, or no customer chosen, adds nothing.
+                    if (Barang.GetBarang(cariKodeTxt.Text) == null || ComboKonsumen.SelectedValue == null)
                     {
                         return;
                     }
                     var hargapokok = (double)Barang.GetBarang(cariKodeTxt.Text)!.hargapokok!;
                     // A grid edit or an earlier add leaves detail on a row already in the list.
                     detail = new tb_jual_detail();
-                    // Needs a customer selected in ComboKonsumen; SelectedValue is dereferenced
-                    // without a check.
+                    // The customer chosen in ComboKonsumen, checked above.
                     detail.id_member = ComboKonsumen.SelectedValue.ToString()!;
                     detail.tipe_harga = tipeHarga.Text;
                     detail.id_jual = id_jual.Text;
