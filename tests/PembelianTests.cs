@@ -112,5 +112,10 @@ public class PembelianTests : TestDb
         Assert.Empty(lines);
         Assert.Equal(6000, Ctx().tb_beli.Find("INV-8")!.total_hpp);
         Assert.Equal((6.0, 3.0), (Stok("001"), Stok("002")));
+        // A number left empty is generated, past the typed one of this month.
+        AddLine(form, "001", "1");
+        Field<TextBoxExt>(form, "id_beli").Text = "";
+        simpan.PerformClick();
+        Assert.NotNull(Ctx().tb_beli.Find("B" + DateTime.Now.ToString("yyMM") + "0001"));
     }
 }

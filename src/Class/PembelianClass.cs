@@ -42,13 +42,14 @@ namespace PelreRix.Class
         }
         /// <summary>
         /// Numbers run per month as "B" + yyMM + four digits, for example B25030007. The highest id
-        /// of the month is found by string order, which matches numeric order only while every id
-        /// has this same width.
+        /// of the month with that prefix is found by string order, which matches numeric order only
+        /// while every id has this same width; a number typed on the screen, such as a supplier's
+        /// invoice number, is passed over.
         /// </summary>
         private string autoNoBeli(DateTime tanggal)
         {
             var notaMax = _ctx.tb_beli
-                .Where(x => x.tgl_beli.Year == tanggal.Year && x.tgl_beli.Month == tanggal.Month)
+                .Where(x => x.tgl_beli.Year == tanggal.Year && x.tgl_beli.Month == tanggal.Month && x.id_beli.StartsWith("B" + tanggal.ToString("yyMM")))
                 .OrderByDescending(x => x.id_beli)
                 .Select(x => x.id_beli)
                 .AsNoTracking()
