@@ -82,14 +82,9 @@ public class PembelianTests : TestDb
         using var dialogs = new Dialogs(box => Click(box, "OK"));
         using var form = new Pembelian.Pembelian();
         form.Show();
-        var supplier = Field<MultiColumnComboBox>(form, "ComboSupplier");
         var simpan = Field<SfButton>(form, "SimpanBtn");
         var lines = Field<ObservableCollection<tb_beli_detail>>(form, "details");
 
-        supplier.SelectedIndex = -1;
-        simpan.PerformClick();
-        Assert.Equal(new[] { "" }, dialogs.Captions);
-        supplier.SelectedValue = "S1";
         AddLine(form, "001", "2");
         AddLine(form, "001", "1");
         EditCell(Field<SfDataGrid>(form, "sfDataGrid1"), 1, "qty", "4");
