@@ -130,9 +130,12 @@ public class PenjualanTests : TestDb
         AddKonsumen("K1", "Budi", "H2");
         string file = CetakTests.Printed();
         File.Delete(file);
+        using var dialogs = new Dialogs(box => Click(box, "OK"));
         using var form = new PenjualanForm { mode_jual = 1 };
         form.Show();
         Field<MultiColumnComboBox>(form, "ComboKonsumen").SelectedValue = "K1";
+        Field<SfButton>(form, "SimpanBtn").PerformClick(); // no line yet: nothing saved
+        Assert.Empty(Ctx().tb_jual);
         var kode = Field<TextBoxExt>(form, "cariKodeTxt");
         kode.Text = "001";
         Press(kode, Keys.Enter);

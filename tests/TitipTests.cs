@@ -180,6 +180,8 @@ public class TitipTests : TestDb
         Field<SfButton>(form, "SimpanBtn").PerformClick();
         Assert.Equal(new[] { "" }, dialogs.Captions);
         konsumen.SelectedValue = "K1";
+        Field<SfButton>(form, "SimpanBtn").PerformClick(); // no line yet: nothing saved
+        Assert.Empty(Ctx().tb_jual_titip);
         AddLine(form, "", "2", lookUp: false);
         Assert.Empty(lines);
         AddLine(form, "001", "3");

@@ -338,6 +338,12 @@ namespace PelreRix.Penjualan
                 MessageBox.Show("Customer belum dipilih");
                 return;
             }
+            // A note with no line would be saved empty, and its receipt has no row to print.
+            if (details.Count == 0)
+            {
+                MessageBox.Show("Belum ada barang");
+                return;
+            }
             jual.id_jual = id_jual.Text;
             jual.keterangan = keteranganTxt.Text;
             jual.tgl_jual = DateTime.Now;

@@ -120,6 +120,12 @@ namespace PelreRix.Penjualan
                 MessageBox.Show("Customer belum dipilih");
                 return;
             }
+            // A note with no line would be saved empty, and its receipt has no row to print.
+            if (details.Count == 0)
+            {
+                MessageBox.Show("Belum ada barang");
+                return;
+            }
             jual.id_jual_titip = id_jual.Text;
             // The saved date is the moment of saving; the tgl_jual picker value is not used here.
             jual.tgl_jual = DateTime.Now;
