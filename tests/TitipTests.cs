@@ -125,12 +125,9 @@ public class TitipTests : TestDb
         Field<SfButton>(form, "dataTitipBtn").PerformClick();
         Assert.Equal(id, Field<TextBoxExt>(form, "id_jual").Text);
         // One Gula Pasir comes back: typed into its Qty Kembali cell.
-        var table = Field<SfDataGrid>(form, "sfDataGrid1").TableControl;
-        var row = table.Rows.Cast<DataGridViewRow>().Single(r => ((tb_jualtitip_detail)r.Tag).kode_barang == "001");
-        table.CurrentCell = row.Cells["qty_kembali"];
-        table.BeginEdit(true);
-        table.EditingControl.Text = "1";
-        table.EndEdit();
+        var grid = Field<SfDataGrid>(form, "sfDataGrid1");
+        var row = grid.TableControl.Rows.Cast<DataGridViewRow>().Single(r => ((tb_jualtitip_detail)r.Tag).kode_barang == "001");
+        EditCell(grid, row.Index, "qty_kembali", "1");
         var simpan = Field<SfButton>(form, "SimpanBtn");
 
         simpan.PerformClick();
