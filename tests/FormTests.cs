@@ -74,6 +74,7 @@ public class FormTests : TestDb
         Assert.Equal(new[] { 0, 1 }, opened.OfType<PenjualanForm>().Select(f => f.mode_jual));
         opened.ForEach(f => f.Dispose());
         main.Hide(); // closing it would end the program, as it does
+        main.Dispose();
     }
 
     [Fact]
