@@ -52,7 +52,7 @@ public class Login : SfForm
     /// KeyPreview is on, so the form sees keys before its controls; Enter becomes Tab and walks the
     /// tab order from user to password to the Login button.
     /// </summary>
-    private void MetroForm1_KeyDown(object sender, KeyEventArgs e)
+    private void Login_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyCode is Keys.Enter)
             SendKeys.Send("{TAB}");
@@ -62,7 +62,7 @@ public class Login : SfForm
     /// Swallows every control character except backspace (code 8), so Enter reaches neither text
     /// box as input.
     /// </summary>
-    private void MetroForm1_KeyPress(object sender, KeyPressEventArgs e)
+    private void Login_KeyPress(object sender, KeyPressEventArgs e)
     {
         if (char.IsControl(e.KeyChar) && !(e.KeyChar == 8))
         {
@@ -100,7 +100,7 @@ public class Login : SfForm
     /// <summary>
     /// The context is created here, so the Login button relies on Load having already run.
     /// </summary>
-    private void MetroForm1_Load(object sender, EventArgs e)
+    private void Login_Load(object sender, EventArgs e)
     {
         ctx = new jaya_makmurContext();
         // Set before Start so the update launched from this check runs elevated.
@@ -200,9 +200,9 @@ public class Login : SfForm
         Style.MdiChild.IconHorizontalAlignment = HorizontalAlignment.Center;
         Style.MdiChild.IconVerticalAlignment = VerticalAlignment.Center;
         Text = "Login ObraNix";
-        Load += MetroForm1_Load;
-        KeyDown += MetroForm1_KeyDown;
-        KeyPress += MetroForm1_KeyPress;
+        Load += Login_Load;
+        KeyDown += Login_KeyDown;
+        KeyPress += Login_KeyPress;
         ((System.ComponentModel.ISupportInitialize)PassTxt).EndInit();
         ((System.ComponentModel.ISupportInitialize)userTxt).EndInit();
         ResumeLayout(false);

@@ -7,21 +7,21 @@ namespace PelreRix.Class
 {
     public class TbSuplier
     {
-        private jaya_makmurContext _cxtx;
+        private jaya_makmurContext _ctx;
 
-        public TbSuplier(jaya_makmurContext cxtx)
+        public TbSuplier(jaya_makmurContext ctx)
         {
-            _cxtx = cxtx;
+            _ctx = ctx;
         }
         public List<string> GetKode()
         {
-            var kode = _cxtx.tb_supplier.Select(e => e.kode).ToList();
+            var kode = _ctx.tb_supplier.Select(e => e.kode).ToList();
             return kode;
         }
 
         public System.Data.DataView GetDataAsDataView()
         {
-            var data = _cxtx.tb_supplier.ToList();
+            var data = _ctx.tb_supplier.ToList();
             var dtTable = new System.Data.DataTable();
             dtTable.Columns.Add("kode", typeof(string));
             dtTable.Columns.Add("nama", typeof(string));
@@ -42,28 +42,28 @@ namespace PelreRix.Class
         public List<tb_supplier> GetSupliers()
         {
 
-            return _cxtx.tb_supplier.OrderBy(e => e.kode).ToList();
+            return _ctx.tb_supplier.OrderBy(e => e.kode).ToList();
         }
 
         public tb_supplier? GetSuplier(string kode)
         {            
-            var suplier = _cxtx.tb_supplier.Find(kode);
+            var suplier = _ctx.tb_supplier.Find(kode);
             return suplier;
         }
         public void UpdateSuplier(tb_supplier data)
         {
-            var current = _cxtx.tb_supplier.Find(data.kode);
+            var current = _ctx.tb_supplier.Find(data.kode);
             if (current is not null)
             {
-                _cxtx.tb_supplier.Update(data);
-                _cxtx.SaveChanges();
+                _ctx.tb_supplier.Update(data);
+                _ctx.SaveChanges();
             }
         }
 
         public void AddSuplier(tb_supplier data)
         {
-            _cxtx.tb_supplier.Add(data);
-            _cxtx.SaveChanges();
+            _ctx.tb_supplier.Add(data);
+            _ctx.SaveChanges();
         }
     }
 }
