@@ -87,7 +87,7 @@ namespace PelreRix.Class
             return barangs;
         }
 
-        public List<barang_view> GetBaranView()
+        public List<barang_view> GetBarangView()
         {
             var barangs = _ctx.barang_view.OrderBy(e => e.kode_barang).ToList();
             return barangs;

@@ -35,7 +35,7 @@ namespace PelreRix.Pembelian
             jaya_makmurContext context = new jaya_makmurContext();
             this.Barang = new TbBarang(context);
             TbBarang tbBarang = new TbBarang(context);
-            listbarang = tbBarang.GetBaranView().Select(b => new barang_view
+            listbarang = tbBarang.GetBarangView().Select(b => new barang_view
             {
                 kode_barang = b.kode_barang,
                 nama_barang = b.nama_barang

@@ -130,7 +130,7 @@ namespace PelreRix.Penjualan
             }
 
             listbarang = barang1
-                .GetBaranView()
+                .GetBarangView()
                 .Select(b => new barang_view
                 {
                     kode_barang = b.kode_barang,

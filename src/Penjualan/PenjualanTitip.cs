@@ -227,7 +227,7 @@ namespace PelreRix.Penjualan
             Barang = new TbBarang(db);
             TbBarang tbBarang = new TbBarang(db);
             penjualan = new PenjualanClass(db);
-            listbarang = tbBarang.GetBaranView().Select(b => new barang_view
+            listbarang = tbBarang.GetBarangView().Select(b => new barang_view
             {
                 kode_barang = b.kode_barang,
                 nama_barang = b.nama_barang
