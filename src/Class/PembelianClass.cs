@@ -64,8 +64,8 @@ namespace PelreRix.Class
                 // Example: last sequence 0041 gives B{yyMM}0042.
                 if (notaMax.Length < 10)
                 {
-                    var subString45 = notaMax.Substring(notaMax.Length - 4);
-                    int nu = Convert.ToInt32(subString45) + 1;
+                    var counter = notaMax.Substring(notaMax.Length - 4);
+                    int nu = Convert.ToInt32(counter) + 1;
                     return "B" + tanggal.ToString("yyMM") + nu.ToString("0000");
                 }
 
@@ -73,10 +73,10 @@ namespace PelreRix.Class
                 {
                     // Ten-character ids keep their own first six characters as the prefix. After
                     // 9999 the sequence grows to five digits and the id to eleven characters.
-                    string st = notaMax.Substring(0, 6);
-                    string subString2 = notaMax.Substring(notaMax.Length - 4);
-                    int no_ = Convert.ToInt32(subString2) + 1;
-                    string nomor = st + no_.ToString("0000");
+                    string prefix = notaMax.Substring(0, 6);
+                    string counter = notaMax.Substring(notaMax.Length - 4);
+                    int nu = Convert.ToInt32(counter) + 1;
+                    string nomor = prefix + nu.ToString("0000");
                     return nomor;
                 }
             }

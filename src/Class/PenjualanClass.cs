@@ -101,11 +101,11 @@ namespace PelreRix.Class
             // Ids of 10 or more characters keep their first six characters as the prefix, so the
             // letter and yyMM come from the stored id, not from the date passed in. Example: last
             // id "J25030041" becomes "J25030042".
-            string perfix = nojual.Substring(0, 6);
-            string yymmiid = nojual.Substring(nojual.Length - 4);
-            int id = Convert.ToInt32(yymmiid) + 1;
+            string prefix = nojual.Substring(0, 6);
+            string counter = nojual.Substring(nojual.Length - 4);
+            int id = Convert.ToInt32(counter) + 1;
 
-            return perfix + id.ToString("0000");
+            return prefix + id.ToString("0000");
         }
 
         /// <summary>
@@ -129,11 +129,11 @@ namespace PelreRix.Class
                 int icounter = Convert.ToInt32(nojual.Substring(nojual.Length - 4)) + 1;
                 return "K" + tanggal.ToString("yyMM") + icounter.ToString("0000");
             }
-            string perfix = nojual.Substring(0, 6);
-            string yymmiid = nojual.Substring(nojual.Length - 4);
-            int id = Convert.ToInt32(yymmiid) + 1;
+            string prefix = nojual.Substring(0, 6);
+            string counter = nojual.Substring(nojual.Length - 4);
+            int id = Convert.ToInt32(counter) + 1;
 
-            return perfix + id.ToString("0000");
+            return prefix + id.ToString("0000");
         }
         /// <summary>
         /// Saves a sale header, its items, their stock card rows and the lowered stock in one
