@@ -25,8 +25,8 @@ namespace PelreRix.Class
             string appFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
             // The file text, less surrounding whitespace or a newline, is the printer name.
-            string varManufacturerName = System.IO.File.ReadAllText(appFolder + "/printer.txt").Trim();
-            Printer mngPrinter = new Printer(varManufacturerName, "IBM860");
+            string printerName = System.IO.File.ReadAllText(appFolder + "/printer.txt").Trim();
+            Printer mngPrinter = new Printer(printerName, "IBM860");
             var profil = GetProfil();
 
             mngPrinter.Append(profil.nama);
@@ -49,22 +49,19 @@ namespace PelreRix.Class
                 // harga 12,500 is padded with 7 spaces.
                 string qty = e.qty.ToString("N0");
                 int lenqty = qty.Trim().Length;
-                double qtyd = 9 - lenqty;
                 // An overlong value makes the pad length negative and throws, which stops the
                 // whole receipt.
-                string sp_qty = new string(' ', (int)Math.Round(qtyd));
+                string sp_qty = new string(' ', 9 - lenqty);
                 string isiqty = sp_qty + qty;
 
                 string hrg = e.harga_jual.ToString("N0");
                 int lenhrg = hrg.Trim().Length;
-                double hrgd = 13 - lenhrg;
-                string sp_hrg = new string(' ', (int)Math.Round(hrgd));
+                string sp_hrg = new string(' ', 13 - lenhrg);
                 string isihrg = sp_hrg + hrg;
 
                 string jml = e.subtotal.ToString("N0");
                 int lenjml = jml.Trim().Length;
-                double jmld = 16 - lenjml;
-                string sp_jml = new string(' ', (int)Math.Round(jmld));
+                string sp_jml = new string(' ', 16 - lenjml);
                 string isijml = sp_jml + jml;
 
                 mngPrinter.Append(e.nama_barang);
@@ -89,12 +86,9 @@ namespace PelreRix.Class
         /// </summary>
         private string CetakFoot(string value)
         {
-            string foot1 = value;
-            int length = foot1.Trim().Length;
-            double ft_double = 26 - length;
-            string ft = new string(' ', (int)Math.Round(ft_double));
-            string isi_ft = ft + foot1;
-            return isi_ft;
+            int length = value.Trim().Length;
+            string ft = new string(' ', 26 - length);
+            return ft + value;
         }
         /// <summary>
         /// Null when tb_usaha has no row, which makes the header lines throw.
