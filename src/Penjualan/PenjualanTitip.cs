@@ -135,20 +135,16 @@ namespace PelreRix.Penjualan
             jual.total_transaksi = details.Sum(x => x.subtotal);
             jual.details = details.ToList();
 
-            // This local shadows the field; line 126 deliberately uses this.penjualan to read the
-            // note for printing.
-            PenjualanTitipClass penjualan = new PenjualanTitipClass(new jaya_makmurContext());
+            PenjualanTitipClass penjualanTitip = new PenjualanTitipClass(new jaya_makmurContext());
             if (string.IsNullOrEmpty(id_jual.Text))
             {
-                var id_titip = penjualan.InsertPenjualan(jual);
+                var id_titip = penjualanTitip.InsertPenjualan(jual);
                 // A null or empty id means nothing was inserted, so nothing is printed and the
                 // grid is kept.
                 if (!string.IsNullOrEmpty(id_titip))
                 {
                     CetakTitipClass cetak = new CetakTitipClass();
-                    List<ObraNix.Models.tb_nota_titip_view> hasil = new List<ObraNix.Models.tb_nota_titip_view>();
-
-                    hasil = this.penjualan.GetNotaTitipView(id_titip);
+                    List<ObraNix.Models.tb_nota_titip_view> hasil = penjualan.GetNotaTitipView(id_titip);
 
                     cetak.Cetak(hasil);
 
@@ -207,7 +203,7 @@ namespace PelreRix.Penjualan
                     return;
                 }
 
-                var hasil = penjualan.UpdatePenjualan(jual);
+                var hasil = penjualanTitip.UpdatePenjualan(jual);
                 if (hasil)
                 {
                     MessageBox.Show("Data Penjualan Berhasil Diupdate");
