@@ -260,7 +260,7 @@ namespace PelreRix.Penjualan
 
         private void qtyDbl_TextChanged(object sender, EventArgs e) { }
 
-        private void qtyDbl_KeyDown_1(object sender, KeyEventArgs e)
+        private void qtyDbl_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
@@ -431,21 +431,21 @@ namespace PelreRix.Penjualan
         {
             int rowIndex = this.sfDataGrid1.CurrentCell.RowIndex;
             var record = SelectionHelper.GetRecordAtRowIndex(this.sfDataGrid1, rowIndex);
-            var columnHarga = this.sfDataGrid1.Columns[2];
-            var columnValue = this.sfDataGrid1.Columns[7];
+            var columnKode = this.sfDataGrid1.Columns[2];
+            var columnTipe = this.sfDataGrid1.Columns[7];
 
             sfDataGrid1.CurrentItem = record;
-            var valueKode = record.GetType().GetProperty(columnHarga.MappingName).GetValue(record);
-            var valueHarga = record.GetType().GetProperty(columnValue.MappingName).GetValue(record);
+            var valueKode = record.GetType().GetProperty(columnKode.MappingName).GetValue(record);
+            var valueTipe = record.GetType().GetProperty(columnTipe.MappingName).GetValue(record);
             string kodeTerpilih = valueKode.ToString();
-            string harga = valueHarga.ToString();
+            string tipe_harga = valueTipe.ToString();
 
             // The edited row itself is repriced, also when its item code appears on other rows.
             detail = record as tb_jual_detail;
 
             if (detail != null)
             {
-                detail.harga_jual = (double)harga_jual(kodeTerpilih, harga)!;
+                detail.harga_jual = (double)harga_jual(kodeTerpilih, tipe_harga)!;
                 detail.subtotal = detail.harga_jual * detail.qty;
                 HitungTotal();
             }
@@ -583,7 +583,7 @@ namespace PelreRix.Penjualan
             this.qtyDbl.TabIndex = 7;
             this.qtyDbl.Text = "0,0";
             this.qtyDbl.TextChanged += new System.EventHandler(this.qtyDbl_TextChanged);
-            this.qtyDbl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qtyDbl_KeyDown_1);
+            this.qtyDbl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qtyDbl_KeyDown);
             // 
             // harga_akhirDec
             // 
