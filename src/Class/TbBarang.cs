@@ -68,14 +68,14 @@ namespace PelreRix.Class
         private string autoNumber()
         {
             // Longer codes are larger numbers, so "1000" comes after "999".
-            var category = _ctx.tb_barang.OrderByDescending(e => e.kode_barang.Length).ThenByDescending(e => e.kode_barang).FirstOrDefault();
-            if (category is null)
+            var barang = _ctx.tb_barang.OrderByDescending(e => e.kode_barang.Length).ThenByDescending(e => e.kode_barang).FirstOrDefault();
+            if (barang is null)
             {
                 return "001";
             }
             else
             {
-                int number = int.Parse(category!.kode_barang);
+                int number = int.Parse(barang.kode_barang);
                 return (number + 1).ToString("000");
 
             }
