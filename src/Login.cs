@@ -59,12 +59,12 @@ public class Login : SfForm
     }
 
     /// <summary>
-    /// Swallows every control character except backspace (code 8), so Enter reaches neither text
-    /// box as input.
+    /// Swallows every control character except backspace, so Enter reaches neither text box as
+    /// input.
     /// </summary>
     private void Login_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (char.IsControl(e.KeyChar) && !(e.KeyChar == 8))
+        if (char.IsControl(e.KeyChar) && !(e.KeyChar == (char)Keys.Back))
         {
             e.Handled = true;
         }

@@ -69,9 +69,9 @@ namespace PelreRix.MasterData
 
         private void CustomerForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Drops control characters other than backspace (8), which stops Enter from being
-            // typed into AcceptsReturn text boxes.
-            if (char.IsControl(e.KeyChar) && !(e.KeyChar == 8))
+            // Drops control characters other than backspace, which stops Enter from being typed
+            // into AcceptsReturn text boxes.
+            if (char.IsControl(e.KeyChar) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }
