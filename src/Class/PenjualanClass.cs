@@ -244,9 +244,8 @@ namespace PelreRix.Class
                 var barang = _ctx.tb_barang.Find(item.kode_barang);
                 if (barang != null)
                 {
-                    var updatebarang = barang;
                     // Stock is lowered by the sold qty without a floor, so it can drop below zero.
-                    updatebarang.stok = updatebarang.stok - item.qty;
+                    barang.stok = barang.stok - item.qty;
                     _ctx.tb_barang.Update(barang);
                 }
          
@@ -293,8 +292,7 @@ namespace PelreRix.Class
                 WHERE status_bayar='N'";
             var data = _ctx.Set<tb_jual_titip_query>().FromSqlRaw(query).ToList();
 
-            ObservableCollection<tb_jual_titip_query> dataiklan = new ObservableCollection<tb_jual_titip_query>(data);
-            return dataiklan;
+            return new ObservableCollection<tb_jual_titip_query>(data);
 
         }
 

@@ -31,11 +31,9 @@ namespace PelreRix.Pembelian
         private void Pembelian_Load(object sender, EventArgs e)
         {
             beli = new tb_beli();
-            listbarang = new List<barang_view>();
             jaya_makmurContext context = new jaya_makmurContext();
             this.Barang = new TbBarang(context);
-            TbBarang tbBarang = new TbBarang(context);
-            listbarang = tbBarang.GetBarangView().Select(b => new barang_view
+            listbarang = this.Barang.GetBarangView().Select(b => new barang_view
             {
                 kode_barang = b.kode_barang,
                 nama_barang = b.nama_barang
@@ -175,10 +173,7 @@ namespace PelreRix.Pembelian
           
             int rowindex = sfDataGrid1.CurrentCell.RowIndex;
             var record = sfDataGrid1.GetRecordAtRowIndex(rowindex);
-            var column = sfDataGrid1.Columns[2];
             sfDataGrid1.CurrentItem= record;
-            var value = record.GetType().GetProperty(column.MappingName).GetValue(record,null);
-            string kodeTerpilih = value.ToString();
             // The edited row itself is recomputed, also when its item code appears on other
             // lines.
             detail = record as tb_beli_detail;

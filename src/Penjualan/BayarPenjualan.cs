@@ -50,8 +50,7 @@ namespace PelreRix.Penjualan
         private void GoCetak(string id)
         {
             CetakClass cetak = new();
-            List<tb_nota_view> list = [];
-            list = penjualan.GetNotaView(id);
+            List<tb_nota_view> list = penjualan.GetNotaView(id);
             cetak.Cetak(list);
         }
         private void BayarTransaksi_KeyDown(object sender, KeyEventArgs e)

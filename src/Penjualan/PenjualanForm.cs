@@ -108,13 +108,10 @@ namespace PelreRix.Penjualan
         private void PenjualanForm_Load(object sender, EventArgs e)
         {
             jual = new tb_jual();
-            listbarang = new List<barang_view>();
-
             // One context is shared by the item lookups and PenjualanClass, so they see the same
             // tracked entities.
             var ctxb = new jaya_makmurContext();
             Barang = new TbBarang(ctxb);
-            TbBarang barang1 = new TbBarang(ctxb);
             penjualan = new PenjualanClass(ctxb);
 
             // mode_jual must be set before the form loads, since the button and title are chosen
@@ -129,7 +126,7 @@ namespace PelreRix.Penjualan
                 label1.Text = "Penjualan Kredit";
             }
 
-            listbarang = barang1
+            listbarang = Barang
                 .GetBarangView()
                 .Select(b => new barang_view
                 {
@@ -381,9 +378,8 @@ namespace PelreRix.Penjualan
                 jual.total_bayar = jual.total_transaksi;
                 var result = penjualan.InsertPenjualan(jual, mode_jual);
                 CetakClass cetak = new CetakClass();
-                List<tb_nota_view> lstnota = new List<tb_nota_view>();
                 // The receipt rows are read back using the value returned by InsertPenjualan.
-                lstnota = penjualan.GetNotaView(result);
+                List<tb_nota_view> lstnota = penjualan.GetNotaView(result);
                 cetak.Cetak(lstnota);
                 details.Clear();
                 id_jual.Text = "";
@@ -445,7 +441,7 @@ namespace PelreRix.Penjualan
 
             if (detail != null)
             {
-                detail.harga_jual = (double)harga_jual(kodeTerpilih, tipe_harga)!;
+                detail.harga_jual = (double)harga_jual(kodeTerpilih, tipe_harga);
                 detail.subtotal = detail.harga_jual * detail.qty;
                 HitungTotal();
             }
@@ -457,11 +453,6 @@ namespace PelreRix.Penjualan
             {
                 int rowIndex = this.sfDataGrid1.CurrentCell.RowIndex;
                 var record = SelectionHelper.GetRecordAtRowIndex(this.sfDataGrid1, rowIndex);
-                var columnKode = this.sfDataGrid1.Columns[2];
-
-                var value = record.GetType().GetProperty(columnKode.MappingName).GetValue(record);
-
-                string kodeTerpilih = value.ToString();
                 // Removes the highlighted row, also when its code appears on other rows.
                 detail = record as tb_jual_detail;
                 if (detail != null)

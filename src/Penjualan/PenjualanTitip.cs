@@ -218,12 +218,10 @@ namespace PelreRix.Penjualan
         private void PenjualanTitip_Load(object sender, EventArgs e)
         {
             jual = new tb_jual_titip();
-            listbarang = new List<barang_view>();
             jaya_makmurContext db = new jaya_makmurContext();
             Barang = new TbBarang(db);
-            TbBarang tbBarang = new TbBarang(db);
             penjualan = new PenjualanClass(db);
-            listbarang = tbBarang.GetBarangView().Select(b => new barang_view
+            listbarang = Barang.GetBarangView().Select(b => new barang_view
             {
                 kode_barang = b.kode_barang,
                 nama_barang = b.nama_barang
@@ -390,7 +388,7 @@ namespace PelreRix.Penjualan
             {
                 // tipeHarga is upper-cased by its CharacterCasing, so the type is looked up as
                 // typed in capitals.
-                harga_akhirDec.DecimalValue = (decimal)Barang.LevelHarga(cariKodeTxt.Text, tipeHarga.Text)!;
+                harga_akhirDec.DecimalValue = (decimal)Barang.LevelHarga(cariKodeTxt.Text, tipeHarga.Text);
                 qtyDbl.Focus();
             }
         }
@@ -429,9 +427,7 @@ namespace PelreRix.Penjualan
 
         private double harga_jual(string kode, string tipe_harga)
         {
-            TbBarang barang = new TbBarang(new jaya_makmurContext());
-            double harga = barang.LevelHarga(kode, tipe_harga);
-            return harga;
+            return new TbBarang(new jaya_makmurContext()).LevelHarga(kode, tipe_harga);
         }
 
         private void dataTitipBtn_Click(object sender, EventArgs e)
@@ -453,8 +449,7 @@ namespace PelreRix.Penjualan
         /// </summary>
         private void LoadData(string no_titip)
         {
-            tb_jual_titip_query hasil = new tb_jual_titip_query();
-            hasil = penjualan.TitipData(no_titip);
+            tb_jual_titip_query hasil = penjualan.TitipData(no_titip);
             
             if (!string.IsNullOrEmpty(no_titip))
             {

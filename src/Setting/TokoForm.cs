@@ -57,11 +57,6 @@ public class TokoForm : SfForm
 
     private void SimpanBtn_Click(object sender, EventArgs e)
     {
-        var data = new tb_usaha
-        {
-            nama = namaTxt.Text,
-            alamat = alamatTxt.Text,
-        };
         // The UPDATE has no WHERE clause, so every tb_usaha row gets this name and address. The
         // text goes as parameters, not spliced into the SQL, and the statement runs at once
         // without change tracking.
