@@ -83,9 +83,9 @@ public class Login : SfForm
         };
 
         var tb = new TbUser(ctx);
-        var item = tb.Login(user);
+        var loggedIn = tb.Login(user);
 
-        if (item)
+        if (loggedIn)
         {
             this.Hide();
             var f = new Designer.MainForm();
